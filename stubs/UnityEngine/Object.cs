@@ -33,6 +33,37 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object { return (T)original.CloneObject(); }
         public static Object Instantiate(Object original) { return original.CloneObject(); }
+        public static T Instantiate<T>(T original, Transform parent) where T : Object { return Instantiate(original, parent, false); }
+        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
+        {
+            return (T)original.CloneObject(parent, worldPositionStays);
+        }
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        {
+            T o = (T)original.CloneObject();
+            Transform t = o is GameObject go ? go.transform : (o as Component)?.transform;
+            if (t != null) { t.position = position; t.rotation = rotation; }
+            return o;
+        }
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
+        {
+            T o = Instantiate(original, parent, false);
+            Transform t = o is GameObject go ? go.transform : (o as Component)?.transform;
+            if (t != null) { t.position = position; t.rotation = rotation; }
+            return o;
+        }
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            foreach (GameObject go in GameObject.ms_all)
+            {
+                if (!go.activeInHierarchy) continue;
+                foreach (Component c in go.m_components)
+                {
+                    if (c is T t) return t;
+                }
+            }
+            return null;
+        }
 
         // Runs the destroys asked for until now (the frame loop calls it at the end of each frame).
         internal static void FlushDestroys(bool all)
@@ -48,7 +79,7 @@ namespace UnityEngine
         internal static void ClearPendingDestroys() { ms_pendingDestroys.Clear(); }
 
         internal virtual void DestroyNow() { m_bDestroyed = true; }
-        internal virtual Object CloneObject()
+        internal virtual Object CloneObject(Transform parent = null, bool worldPositionStays = false)
         {
             Object o = (Object)MemberwiseClone();
             o.m_nID = ++ms_nNextID;

@@ -1,0 +1,57 @@
+// Stand-in for UnityEngine.Application, RuntimePlatform and SystemInfo: paths under a project folder, platform facts.
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class Application
+    {
+        static string ms_strProject;
+
+        static string Project { get { if (ms_strProject == null) SetProjectFolder(Directory.GetCurrentDirectory()); return ms_strProject; } }
+
+        internal static void SetProjectFolder(string folder)
+        {
+            ms_strProject = Path.GetFullPath(folder).Replace('\\', '/').TrimEnd('/');
+            Directory.CreateDirectory(persistentDataPath);
+            Directory.CreateDirectory(temporaryCachePath);
+        }
+
+        public static string dataPath { get { return Project + "/Assets"; } }
+        public static string streamingAssetsPath { get { return dataPath + "/StreamingAssets"; } }
+        public static string persistentDataPath { get { return Project + "/Persistent"; } }
+        public static string temporaryCachePath { get { return Project + "/Temp"; } }
+        public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
+        public static bool isEditor { get { return false; } }
+        public static bool isPlaying { get { return true; } }
+        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
+        public static int targetFrameRate { get; set; } = -1;
+        public static bool runInBackground { get; set; }
+        public static string version { get; set; } = "1.0";
+        public static string identifier { get; set; } = "com.game.client";
+        public static string productName { get; set; } = "Game";
+        public static string unityVersion { get { return "2019.4"; } }
+        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
+        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        public static void Quit() { }
+        public static void OpenURL(string url) { }
+    }
+
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11,
+        LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
+    }
+
+    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+
+    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
+
+    public static class SystemInfo
+    {
+        public static string deviceModel { get { return "PC"; } }
+        public static string deviceName { get { return System.Environment.MachineName; } }
+        public static string deviceUniqueIdentifier { get { return "0"; } }
+        public static string operatingSystem { get { return System.Runtime.InteropServices.RuntimeInformation.OSDescription; } }
+        public static int systemMemorySize { get { return 4096; } }
+    }
+}

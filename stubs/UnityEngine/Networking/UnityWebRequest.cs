@@ -1,0 +1,111 @@
+// Stands in for UnityEngine.Networking.UnityWebRequest: real HTTP on 127.0.0.1 and elsewhere, run asynchronously and polled through isDone.
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace UnityEngine.Networking
+{
+    public class UnityWebRequest : IDisposable
+    {
+        static readonly HttpClient ms_client = new HttpClient(new SocketsHttpHandler { UseProxy = false }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
+
+        readonly string m_method;
+        readonly Dictionary<string, string> m_headers = new Dictionary<string, string>();
+        readonly CancellationTokenSource m_cancel = new CancellationTokenSource();
+        volatile bool m_bDone;
+
+        public UnityWebRequest(string a_url, string a_method)
+        {
+            url = a_url;
+            m_method = a_method;
+        }
+
+        public string url { get; set; }
+        /// <summary>Seconds; 0 waits for ever.</summary>
+        public int timeout { get; set; }
+        public UploadHandler uploadHandler { get; set; }
+        public DownloadHandler downloadHandler { get; set; } = new DownloadHandler();
+        public bool isDone { get { return m_bDone; } }
+        public bool isNetworkError { get; private set; }
+        public bool isHttpError { get; private set; }
+        public string error { get; private set; }
+        public long responseCode { get; private set; }
+
+        public static UnityWebRequest Post(string a_url, string a_postData)
+        {
+            UnityWebRequest req = new UnityWebRequest(a_url, "POST");
+            req.uploadHandler = new UploadHandler { data = System.Text.Encoding.UTF8.GetBytes(a_postData), contentType = "application/x-www-form-urlencoded" };
+            return req;
+        }
+
+        public void SetRequestHeader(string a_name, string a_value)
+        {
+            m_headers[a_name] = a_value;
+        }
+
+        /// <summary>Starts the request and returns at once; isDone turns true when the reply is in.</summary>
+        public void SendWebRequest()
+        {
+            Task.Run(_Run);
+        }
+
+        async Task _Run()
+        {
+            try
+            {
+                HttpRequestMessage msg = new HttpRequestMessage(new HttpMethod(m_method), url);
+                if (uploadHandler != null)
+                {
+                    msg.Content = new ByteArrayContent(uploadHandler.data);
+                    msg.Content.Headers.TryAddWithoutValidation("Content-Type", uploadHandler.contentType);
+                }
+                foreach (KeyValuePair<string, string> h in m_headers)
+                {
+                    if (!msg.Headers.TryAddWithoutValidation(h.Key, h.Value) && msg.Content != null)
+                        msg.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                }
+                if (timeout > 0)
+                    m_cancel.CancelAfter(timeout * 1000);
+                using (HttpResponseMessage res = await ms_client.SendAsync(msg, m_cancel.Token))
+                {
+                    responseCode = (long)res.StatusCode;
+                    byte[] body = await res.Content.ReadAsByteArrayAsync(m_cancel.Token);
+                    if (responseCode >= 400)
+                    {
+                        isHttpError = true;
+                        error = string.Format("HTTP/1.1 {0} {1}", responseCode, res.ReasonPhrase);
+                    }
+                    downloadHandler.data = body;
+                    downloadHandler.isDone = true;
+                }
+            }
+            catch (Exception e)
+            {
+                isNetworkError = true;
+                error = m_cancel.IsCancellationRequested ? "Request timeout" : e.Message;
+            }
+            m_bDone = true;
+        }
+
+        public void Dispose()
+        {
+            m_cancel.Cancel();
+        }
+    }
+
+    public class UploadHandler
+    {
+        public byte[] data;
+        public string contentType;
+    }
+
+    public class DownloadHandler
+    {
+        public bool isDone;
+        public byte[] data;
+
+        public string text { get { return data == null ? null : System.Text.Encoding.UTF8.GetString(data); } }
+    }
+}

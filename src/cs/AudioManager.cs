@@ -114,6 +114,7 @@ namespace cs
 				if (m_currBGM.state == EAudioState.FadeIn || m_currBGM.state == EAudioState.Playing)
 				{
 					m_currBGM.state = EAudioState.FadeOut;
+					m_currBGM.targetVolume = 0;
 				}
 			}
 
@@ -164,6 +165,7 @@ namespace cs
 				audioObj.audio.Stop();
 				AssetManager.Get().DestroyObject(audioObj.asset);
 				m_dictPlayingAudios.Remove(a_nID);
+				m_objPool.Release(audioObj);
 			}
 		}
         public void Tick( float a_fElapsed )

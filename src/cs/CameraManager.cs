@@ -16,7 +16,7 @@ namespace cs
         /// </summary>
         public CameraController InitCamera(GameObject a_root, string a_strPath)
         {
-            var camera = a_root.FindCompoent<Camera>(a_strPath);
+            var camera = Utility.FindCompoent<Camera>(a_root, a_strPath);
             if (camera == null)
             {
                 Logger.Error("相机初始化失败，{0} {1}", a_root.name, a_strPath);

@@ -30,8 +30,9 @@ namespace cs
                 
                 AssetObj obj = Singleton<AssetManager>.Get().CreateObject(fileName, typeof(UnityEngine.TextAsset), false, false);
                 UnityEngine.TextAsset luaFile = obj.Obj as UnityEngine.TextAsset;
-                // The bytes are read before the asset object is released on the next line.
-                ret = luaFile.bytes;
+                // The bytes are read before the asset object is released on the next line; a
+                // missing file gives null, so ToLua reports it through FindFileError.
+                ret = luaFile != null ? luaFile.bytes : null;
                 Singleton<AssetManager>.Get().DestroyObject(obj);
             }
             return ret;

@@ -31,11 +31,16 @@ namespace cs
             }
         }
 
-        /// <summary>
-        /// This value has no accessor in this class.
-        /// </summary>
         [SerializeField]
         private string m_strUIRootPath = "Engine/Preload/Prefabs/UIRoot.prefab";
+        public string uiRootPath
+        {
+            get
+            {
+                return m_strUIRootPath;
+            }
+        }
+
         [SerializeField]
         private string m_strTableAssetPath = "Main/Table";
 

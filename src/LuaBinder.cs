@@ -1,0 +1,19 @@
+using LuaInterface;
+
+/// <summary>
+/// Registers every wrap class in the build with the Lua state, each in its module.
+/// </summary>
+public static class LuaBinder
+{
+    public static void Bind(LuaState L)
+    {
+        L.BeginModule(null);
+        L.BeginModule("cs");
+        cs_Singleton_cs_AssetManagerWrap.Register(L);
+        cs_Singleton_cs_AudioManagerWrap.Register(L);
+        cs_AssetDescWrap.Register(L);
+        cs_AudioManagerWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
+    }
+}

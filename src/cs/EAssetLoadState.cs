@@ -1,0 +1,10 @@
+namespace cs
+{
+    public enum EAssetLoadState
+    {
+        Invalid,
+        Loading,
+        Done,
+        Error,
+    }
+}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using cs;
 using LuaInterface;
+using lockstep.proto;
 
 public class D2BattleMain : Singleton<D2BattleMain>, IUpdate {
   #region Manager

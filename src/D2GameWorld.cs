@@ -26,8 +26,9 @@ public class D2GameWorld : GameWorld
 
     public override void Clear()
     {
-        base.Clear();
+        // The battle is cleared while the services it uses (Lua, assets) are still alive.
         Singleton<D2BattleMain>.Destroy();
+        base.Clear();
     }
 
     public override void RegisterGameEvent(LuaTable a_table)

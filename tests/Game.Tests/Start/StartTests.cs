@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using cs;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+    // The first scene's GameObject with D2GameWorld, started by one frame.
+    internal static D2GameWorld StartWorld()
+    {
+        D2GameWorld world = new GameObject("GameWorld").AddComponent<D2GameWorld>();
+        FrameLoop.RunFrame(1f / 30f);
+        return world;
+    }
+
+    static bool Alive<T>() where T : Singleton<T>, new()
+    {
+        return typeof(Singleton<T>).GetField("ms_singleton", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null) != null;
+    }
+
+    [Fact]
+    public void StartCommandRunsTheSceneWritesTheLogAndExitsZero()
+    {
+        using (TestWorld w = new TestWorld())
+        {
+            TextWriter stdout = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            int code;
+            try { code = Player.Program.Main(new[] { "--frames", "3", "--project", w.folder }); }
+            finally { Console.SetOut(stdout); }
+
+            string log = Directory.GetFiles(Application.persistentDataPath, "log_*.txt").Single();
+            Assert.Equal(0, code);
+            Assert.Contains("Player: 3 frames", output.ToString());
+            Assert.Contains("Player: log in " + log, output.ToString());
+            Assert.Null(GameWorld.Get());
+            Assert.False(Alive<LuaManager>());
+        }
+    }
+
+    [Fact]
+    public void WorldStartsTheServicesTicksThemAndClearsThemOnDestroy()
+    {
+        using (TestWorld w = new TestWorld())
+        {
+            Screen.width = 1920;
+            Screen.height = 1080;
+            D2GameWorld world = StartWorld();
+            Assert.Same(world, GameWorld.Get());
+            Assert.True(Alive<EventSystem>() && Alive<AssetManager>() && Alive<AudioManager>() && Alive<GameStateManager>() && Alive<LuaManager>() && Alive<GuiManager>());
+            Assert.Equal(607f / 1920f, world.cameraViewportW, 5);
+            Assert.Equal((1f - 607f / 1920f) / 2f, world.cameraViewportX, 5);
+
+            // InitializeGame.lua made the Game table; its Update gets each frame's elapsed time.
+            LuaManager lua = Singleton<LuaManager>.Get();
+            lua.SetUpdateFunction(lua.DoString<LuaTable>("return Game"), lua.DoString<LuaFunction>("return Game.Update"));
+            w.Frames(3, 0.25f);
+            Assert.Equal(0.75, lua.DoString<double>("return Game.time"));
+
+            world.onAndroidCallBack = lua.DoString<LuaFunction>("return function(s) Game.android = s end");
+            world.OnAndroidCallBack("paid:1");
+            Assert.Equal("paid:1", lua.DoString<string>("return Game.android"));
+
+            world.RegisterGameEvent(lua.DoString<LuaTable>("Events = {} return Events"));
+            Assert.Equal(1, lua.DoString<int>("return Events.WaitServerGuiOpen"));
+            Assert.Equal(8, lua.DoString<int>("return Events.FrameSyncLostFramesReceived"));
+            Assert.Equal(8, Singleton<EventSystem>.Get().GetEventID("FrameSyncLostFramesReceived"));
+
+            UnityEngine.Object.Destroy(world.gameObject);
+            w.Frames(1);
+            Assert.Null(GameWorld.Get());
+            Assert.False(Alive<LuaManager>() || Alive<AssetManager>() || Alive<EventSystem>() || Alive<GameStateManager>() || Alive<D2BattleMain>());
+        }
+    }
+}

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public static class Application
+    public static partial class Application
     {
         static string ms_strProject;
 

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public class TextAsset : Object
+    public partial class TextAsset : Object
     {
         readonly byte[] m_bytes;
 
@@ -18,7 +18,7 @@ namespace UnityEngine
         public override string ToString() { return text; }
     }
 
-    public class ScriptableObject : Object
+    public partial class ScriptableObject : Object
     {
         public static ScriptableObject CreateInstance(Type type)
         {
@@ -49,7 +49,7 @@ namespace UnityEngine
         }
     }
 
-    public class Texture : Object
+    public partial class Texture : Object
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
@@ -57,7 +57,7 @@ namespace UnityEngine
         public TextureWrapMode wrapMode { get; set; }
     }
 
-    public class Texture2D : Texture
+    public partial class Texture2D : Texture
     {
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { }
@@ -78,7 +78,7 @@ namespace UnityEngine
     public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
     public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
 
-    public class Sprite : Object
+    public partial class Sprite : Object
     {
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
@@ -94,13 +94,13 @@ namespace UnityEngine
         }
     }
 
-    public class Shader : Object
+    public partial class Shader : Object
     {
         public static Shader Find(string name) { return new Shader { name = name }; }
         public static int PropertyToID(string name) { return name.GetHashCode(); }
     }
 
-    public class Material : Object
+    public partial class Material : Object
     {
         readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
 

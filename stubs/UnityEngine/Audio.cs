@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class AudioClip : Object
+    public partial class AudioClip : Object
     {
         public float length { get; private set; } = 1f;
         public int samples { get; private set; }

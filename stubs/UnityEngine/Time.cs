@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Time: values set by the frame loop (FrameLoop).
 namespace UnityEngine
 {
-    public static class Time
+    public static partial class Time
     {
         public static float deltaTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }

@@ -163,7 +163,7 @@ namespace cs
         {
             // m_client is null before Connect and after Close, so calling Send then throws instead
             // of logging.
-            if (m_client.IsConnected)
+            if (m_client.ReadyState == WebSocketState.Open)
             {
                 byte[] bytedata = CSPacket.Serialize(msg);//序列化
                 string jsonstring = System.Convert.ToBase64String(bytedata);
@@ -178,7 +178,7 @@ namespace cs
         [NoToLua]
         public void Send(object msg)
         {
-            if (m_client.IsConnected)
+            if (m_client.ReadyState == WebSocketState.Open)
             {
                 byte[] bytedata = CSPacket.Serialize(msg);//序列化
                 string jsonstring = System.Convert.ToBase64String(bytedata);
@@ -192,7 +192,7 @@ namespace cs
 
         public void SendLuaMessage()
         {
-            if (m_client.IsConnected)
+            if (m_client.ReadyState == WebSocketState.Open)
             {
                 // Sends the bytes in CSNetData.data as they are, so Lua must fill that buffer
                 // before calling.
@@ -316,7 +316,7 @@ namespace cs
 
                     // This Connect blocks the update loop for each attempt.
                     m_client.Connect();
-                    if (m_client.IsConnected)
+                    if (m_client.ReadyState == WebSocketState.Open)
                     {
                         Logger.LogEx("net", "重连成功");
                         // Setting the count to 0 stops further attempts and clears the disconnect
@@ -373,7 +373,7 @@ namespace cs
         {
             // Replies are read as base64 text; the whole decoded buffer, with its header, is
             // passed on as ack.data.
-            if (m_client.IsConnected)
+            if (m_client.ReadyState == WebSocketState.Open)
             {            
                 string myString = System.Text.Encoding.Default.GetString(e.RawData);
 

@@ -27,10 +27,11 @@ namespace cs
 
         virtual public void Tick(float a_fElapsed)
         {
-            // SocketManager, CSHttpServer, TimerManager and CameraManager are not touched in
-            // Initialize; they are first reached here.
+            // SocketManager, CSHttpServer, CSWebSocket, TimerManager and CameraManager are not
+            // touched in Initialize; they are first reached here.
             Singleton<SocketManager>.Get().Tick(a_fElapsed);
             Singleton<CSHttpServer>.Get().Tick(a_fElapsed);
+            Singleton<CSWebSocket>.Get().Tick(a_fElapsed);
 
             Singleton<LuaManager>.Get().Tick(a_fElapsed);
             Singleton<GameStateManager>.Get().Tick(a_fElapsed);

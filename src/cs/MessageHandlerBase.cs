@@ -79,12 +79,12 @@ namespace cs
 
         //重置状态
         public void Clear() {
-            // Resets the base fields only and never calls _OnClear, so subclass callbacks stay
-            // set.
+            // Resets the base fields, then _OnClear drops the subclass callbacks.
             m_nCmd = -1;
             m_fTimeLimit = 0;
             m_fCurrentWaitTime = 0;
             m_nGroupID = 0;
+            _OnClear();
         }
 
         // 重置状态扩展

@@ -301,7 +301,7 @@ namespace cs
 			else
 			{	
 				System.Net.Sockets.Socket tempSocket = sender as System.Net.Sockets.Socket;  
-				if (e.SocketError == SocketError.Success) 
+				if (e.SocketError == SocketError.Success && e.BytesTransferred > 0) 
 				{  
 					if (e.BytesTransferred > 0) 
 					{  
@@ -400,9 +400,9 @@ namespace cs
 							Logger.LogEx("net", "无缓存的数据");
 						}
 					}  
-					// The receive args are re-armed on every successful completion, including a
-					// zero-byte one. When ReceiveAsync returns false it finished synchronously and
-					// raises no Completed event, so the handler is called directly.
+					// The receive args are re-armed on every completion that brought bytes. When
+					// ReceiveAsync returns false it finished synchronously and raises no Completed
+					// event, so the handler is called directly.
 					if (!tempSocket.ReceiveAsync(e))  
 					{  
 						_OnReceiveComplete(tempSocket, e);  
@@ -410,8 +410,8 @@ namespace cs
 				}  
 				else  
 				{
-					// Any other receive error is reported as a disconnect, which the next Tick
-					// turns into onDisconnect.
+					// A zero-byte receive (the peer closed) or any other receive error is reported
+					// as a disconnect, which the next Tick turns into onDisconnect.
 					Logger.LogEx("net", "有错误：{0} 认为断线", e.SocketError);
 					lock(m_lockerForDisconnect)
 					{
@@ -515,10 +515,11 @@ namespace cs
 
 		/// <summary>
 		/// Closing the socket first makes any pending async operation complete with an error before
-		/// the args are disposed.
+		/// the args are disposed. A partial frame cached from this connection is dropped.
 		/// </summary>
 		void _ClearSocket()
 		{
+			m_cacheBytes.Clear();
 			if (m_socket != null)
 			{
 				m_socket.Close();
@@ -717,163 +718,4 @@ namespace cs
 			}
 		}
 	 }
-
-	public class SocketManager : Singleton<SocketManager>
-	{
-		#region socket raw server
-		private Dictionary<int, Socket> m_socketDict = new Dictionary<int, Socket>();
-
-		public void Connect(int a_serverType,string a_addr, bool a_bDomainName, int a_port, bool a_bReconnect=false)
-		{		
-			// Only one Socket can exist per server type. A closed entry stays in the dictionary,
-			// so Connect for that type is refused afterwards.
-			if(m_socketDict.ContainsKey(a_serverType))
-			{
-				Logger.Error("无法重新连接account 服务器，已经连过account");
-				return;
-			}
-
-			Logger.LogEx("net", "Connect server{0}", a_serverType);
-			Socket newSocket = new Socket ();
-			newSocket.serverType = a_serverType;
-			newSocket.Connect(a_addr, a_bDomainName, a_port, a_bReconnect);
-			m_socketDict.Add (a_serverType, newSocket);
-
-		}
-
-		public void Reconnect(int a_serverType)
-		{
-			UnityEngine.Debug.LogErrorFormat("Reconnect{0}", a_serverType);
-			Socket oldSocket = null;
-			if(m_socketDict.TryGetValue(a_serverType, out oldSocket))
-			{
-				UnityEngine.Debug.LogErrorFormat("找到{0}", a_serverType);
-				oldSocket.Reconnect();
-			}
-			else
-			{
-				UnityEngine.Debug.LogErrorFormat("没有找到{0}", a_serverType);
-			}
-		}
-
-		public void Close(int a_serverType)
-		{
-			Logger.LogEx("net", "Close server{0}", a_serverType);
-			Socket oldSocket = null;
-			if(m_socketDict.TryGetValue(a_serverType, out oldSocket))
-			{
-				oldSocket.Close();
-			}
-		}
-
-		public bool isConnected(int a_serverType)
-		{
-			Socket oldSocket = null;
-			if(m_socketDict.TryGetValue(a_serverType, out oldSocket))
-			{
-				return oldSocket.isConnected;
-			}
-
-			return false;
-		}
-		
-		[LuaInterface.NoToLua]
-		public void SendMsg<T>(int a_serverType, int a_nCmd, T msg)
-		{
-			Socket oldSocket = null;
-			if(m_socketDict.TryGetValue(a_serverType, out oldSocket))
-			{
-				oldSocket.SendMsg(a_nCmd,msg);
-			}
-		}
-
-		public void SendLuaMessage(int a_nCmd)
-		{
-			Socket oldSocket = null;
-
-	        // The target socket is chosen from the command. If no socket is registered for that
-	        // server type, the message is dropped silently.
-	        int server_Type = Utils.GetServerTypeByCommand(a_nCmd);
-	        		        
-			if(m_socketDict.TryGetValue(server_Type, out oldSocket))
-			{
-				oldSocket.SendLuaMessage(a_nCmd);
-			}
-		}
-
-		/// <summary>
-		/// Probing runs after Tick so this frame's callbacks fire first. Sockets found disconnected
-		/// are closed in a second pass, because closing does not remove them from the dictionary.
-		/// </summary>
-		public void Tick()
-		{
-			List<int> closeSocketIds = new List<int>();
-			float elapsed = UnityEngine.Time.deltaTime;
-			foreach(Socket eachSocket in m_socketDict.Values)
-			{
-				eachSocket.Tick(elapsed);
-
-				if (!eachSocket.isConnected)
-				{
-					closeSocketIds.Add(eachSocket.serverType);
-				}
-			}
-
-			foreach(int eachId in closeSocketIds)
-			{
-				Socket temp = null;
-				if(m_socketDict.TryGetValue(eachId, out temp))
-				{
-					Logger.Error("服务器{0}连接状态不对！", eachId);
-					temp.Close();
-				}
-			}
-		}
-		
-		#endregion
-
-		#region socket handle
-
-		private Dictionary<int, Action<SocketMessage>> _msgHandle = new Dictionary<int, Action<SocketMessage>>();
-
-		public void AddMsgHandle(int a_nCmd, Action<SocketMessage> a_msgHandle)
-		{
-			Action<SocketMessage> temp = null;
-			
-			// The first registered handler for a command is kept, and any later duplicate is
-			// rejected.
-			if(_msgHandle!=null && _msgHandle.TryGetValue(a_nCmd,out temp))
-			{
-				Logger.Error("收到重复的消息处理函数命令字{0}, {1}, {2}", a_nCmd, temp.Target, temp.Method);
-				return;
-			}
-
-			Logger.LogEx("net", "添加命令字:{0} 函数{1}:{2}", a_nCmd, a_msgHandle.Target, a_msgHandle.Method);
-			_msgHandle.Add(a_nCmd, a_msgHandle);
-		}
-
-		/// <summary>
-		/// Runs on the main thread from Socket.Tick. The message returns to the pool after this
-		/// call, so handlers must not keep a reference to it.
-		/// </summary>
-		public void HandleMsg(SocketMessage a_message)
-		{
-			Action<SocketMessage> temp = null;
-			if(_msgHandle!=null && _msgHandle.TryGetValue(a_message.cmd,out temp))
-			{
-				temp(a_message);
-			}else{
-				Logger.Error("收到未处理M的消息:"+a_message.cmd);
-			}
-		}
-
-		public void RemoveMsgHandle(int a_nCmd)
-		{
-			if(_msgHandle != null)
-			{
-				_msgHandle.Remove(a_nCmd);
-			}
-		}
-		#endregion
-	}
 }

@@ -110,6 +110,13 @@ public class BattleTests
 
                 battle.StopFrame();
                 Assert.Equal(FrameSyncManager.EState.Invalid, battle.GetBattleState());
+
+                // Re-entering a battle the server does not run: event 8 carries its code, the state stays.
+                battle = StartBattle(true, "gone");
+                battle.ReenterBattle();
+                Until(w, () => lostCodes.Count > 1);
+                Assert.Equal(1, lostCodes[1]);
+                Assert.Equal(FrameSyncManager.EState.ReenterBattle, battle.GetBattleState());
                 // The socket's IO threads finish logging before the folder goes.
                 Singleton<SocketManager>.Destroy();
                 Thread.Sleep(200);

@@ -96,6 +96,7 @@ namespace cs
             a_infos.Clear();
 
             RichTextInfo tTempInfo = new RichTextInfo();
+            tTempInfo.textData = textData;
 
             // Each pass either emits one RichTextInfo for index i or consumes a tag at i; when a
             // tag is consumed the string shrinks and i is stepped back so the character now at i
@@ -154,7 +155,7 @@ namespace cs
                 {
                     a_infos[i].CopyFrom(tTempInfo);
                 }
-                else
+                else if (i < a_text.Length)
                 {
                     a_infos.Add(new RichTextInfo(tTempInfo));
                 }
@@ -168,6 +169,7 @@ namespace cs
                 }
                 else
                 {
+                    a_infos[i].character = a_text[i];
                     // These fields only stay on the first character after the tag that set them.
                     // Clearing them on every ordinary character stops a one-shot value repeating
                     // on the rest of the run, while colour and size persist until their closing
@@ -437,6 +439,7 @@ namespace cs
 
             Vector3 charPostionOffset = new Vector3(0.0f, 0.0f, 0.0f);
             int currLine = -1;
+            float tfLinesY = 0.0f;
             for (int i = 0; i < a_strText.Length; i++)
             {
                 // Lines are assigned in increasing order, so the first character past tnLastLine
@@ -451,17 +454,20 @@ namespace cs
                     currLine = tArrCharacterLine[i];
 
                     charPostionOffset.x = tArrLine[currLine].lineOffsetX;
-                    charPostionOffset.y = tArrLine[currLine].lineOffsetY;
-                    // Each new line moves y by the previous line's height times lineSpacing,
-                    // measured from the line's own anchor offset. Only the step from the line
-                    // directly above is added, not a running total.
+                    // Each new line sits the line above's height times lineSpacing below it,
+                    // from the line's own anchor offset.
                     if (currLine > 0)
                     {
-                        charPostionOffset.y += tArrLine[currLine - 1].lineHeight * textData.lineSpacing;
+                        tfLinesY -= tArrLine[currLine - 1].lineHeight * textData.lineSpacing;
                     }
+                    charPostionOffset.y = tArrLine[currLine].lineOffsetY + tfLinesY;
                 }
 
                 char tChar = a_strText[i];
+                if (tChar == '\n')
+                {
+                    continue;
+                }
 
                 if (textData.font.HasCharacter(tChar))
                 {
@@ -469,6 +475,7 @@ namespace cs
                 }
                 else
                 {
+                    ms_characterInfo = new CharacterInfo();
                     ms_characterInfo.minX = 1;
                     ms_characterInfo.maxX = textData.fontSize + 1;
                     ms_characterInfo.minY = 0;
@@ -603,10 +610,14 @@ namespace cs
                     if (textData.horizontalOverflow == HorizontalWrapMode.Wrap && lineWidth > tfMaxWidth || tInfo.character == '\n')
                     {
                         remainHeight -= lineHeight * textData.lineSpacing;
-                        // With Truncate, a line that uses up the space left is dropped and layout
-                        // stops. Its glyphs keep their line number, with no entry in tArrLine.
+                        // With Truncate, a line that uses up the space left is dropped (its glyphs
+                        // marked -1) and layout stops.
                         if (textData.verticalOverflow == VerticalWrapMode.Truncate && remainHeight <= 0.0f)
                         {
+                            for (int j = i; j >= 0 && m_richTextInfos[j].line == lineIndex; j--)
+                            {
+                                m_richTextInfos[j].line = -1;
+                            }
                             lineIndex = -1;                           
                             break;
                         }
@@ -631,10 +642,13 @@ namespace cs
                 }
 
                 float tfTotalShowHeight = 0.0f;
+                m_fPreferredWidth = 0.0f;
                 for (int i = 0; i < tArrLine.Count; i++)
                 {
                     tfTotalShowHeight += tArrLine[i].lineHeight;
+                    m_fPreferredWidth = Mathf.Max(m_fPreferredWidth, tArrLine[i].lineWidth);
                 }
+                m_fPreferredHeight = tfTotalShowHeight;
 
                 switch (textData.alignment)
                 {
@@ -731,6 +745,7 @@ namespace cs
 
                 Vector3 charPostionOffset = new Vector3(0.0f, 0.0f, 0.0f);
                 int currLine = -1;
+                float tfLinesY = 0.0f;
                 for (int i = 0; i < m_richTextInfos.Count; i++)
                 {
                     var tInfo = m_richTextInfos[i];
@@ -746,12 +761,17 @@ namespace cs
                         currLine = tInfo.line;
 
                         charPostionOffset.x = tArrLine[currLine].lineOffsetX;
-                        charPostionOffset.y = tArrLine[currLine].lineOffsetY;
                         if (currLine > 0)
                         {
-                            charPostionOffset.y += tArrLine[currLine - 1].lineHeight * textData.lineSpacing;
+                            tfLinesY -= tArrLine[currLine - 1].lineHeight * textData.lineSpacing;
                         }
+                        charPostionOffset.y = tArrLine[currLine].lineOffsetY + tfLinesY;
                     }
+                    if (tInfo.character == '\n')
+                    {
+                        continue;
+                    }
+                    Color tColor = tInfo.colorData != null ? tInfo.colorData.color : Color.white;
 
                     ms_tempVerts[0].position = charPostionOffset + new Vector3(tInfo.minX, tInfo.maxY, 0.0f);
                     ms_tempVerts[1].position = charPostionOffset + new Vector3(tInfo.minX, tInfo.minY, 0.0f);
@@ -763,10 +783,10 @@ namespace cs
                     ms_tempVerts[2].uv0 = tInfo.characterInfo.uvBottomRight;
                     ms_tempVerts[3].uv0 = tInfo.characterInfo.uvTopRight;
 
-                    ms_tempVerts[0].color = Color.white;
-                    ms_tempVerts[1].color = Color.white;
-                    ms_tempVerts[2].color = Color.white;
-                    ms_tempVerts[3].color = Color.white;
+                    ms_tempVerts[0].color = tColor;
+                    ms_tempVerts[1].color = tColor;
+                    ms_tempVerts[2].color = tColor;
+                    ms_tempVerts[3].color = tColor;
 
                     ms_vertexHelper.AddUIVertexQuad(ms_tempVerts, 0);
 

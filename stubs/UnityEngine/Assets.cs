@@ -128,6 +128,8 @@ namespace UnityEngine
         public void SetVector(string key, Vector4 value) { m_values[key] = value; }
         public Texture GetTexture(string key) { return Get<Texture>(key); }
         public void SetTexture(string key, Texture value) { m_values[key] = value; }
+        public void SetTextureScale(string key, Vector2 value) { m_values[key + "_ST"] = value; }
+        public void CopyPropertiesFromMaterial(Material mat) { foreach (KeyValuePair<string, object> p in mat.m_values) m_values[p.Key] = p.Value; }
         public void EnableKeyword(string keyword) { }
         public void DisableKeyword(string keyword) { }
     }

@@ -6,7 +6,7 @@ namespace UnityEngine
     [Serializable]
     public class Gradient
     {
-        public GradientColorKey[] colorKeys = new GradientColorKey[0];
+        [SerializeField] public GradientColorKey[] colorKeys = new GradientColorKey[0];
 
         public Color Evaluate(float time)
         {

@@ -63,7 +63,7 @@ namespace cs
             return m_listFadeGuiObjects.Count == 0;
         }
 
-        public void AddGuiObject(GuiObject a_obj)
+        internal void AddGuiObject(GuiObject a_obj)
         {
             if (!m_listGuiObjects.Contains(a_obj))
             {
@@ -75,7 +75,7 @@ namespace cs
         /// Shows or hides a GuiObject or GuiControl, at once or over the fade time; a_onFinished is
         /// called at the end. A new fade of the same target replaces the old one.
         /// </summary>
-        public void Fade(Component a_target, bool a_bShow, bool a_bFade, LuaFunction a_onFinished)
+        internal void Fade(Component a_target, bool a_bShow, bool a_bFade, LuaFunction a_onFinished)
         {
             m_listFadeGuiObjects.RemoveAll(a_info => a_info.target == a_target);
             if (a_bShow)
@@ -97,7 +97,7 @@ namespace cs
             }
         }
 
-        public bool IsFading(Component a_target)
+        internal bool IsFading(Component a_target)
         {
             return m_listFadeGuiObjects.Exists(a_info => a_info.target == a_target);
         }

@@ -25,11 +25,6 @@ namespace cs
             m_actionOnDestroy = a_actionOnDestroy;
         }
 
-        public int countInactive
-        {
-            get { return m_stack.Count; }
-        }
-
         public T Get()
         {
             T element = m_stack.Count == 0 ? new T() : m_stack.Pop();

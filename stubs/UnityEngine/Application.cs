@@ -48,7 +48,8 @@ namespace UnityEngine
 
     public static class SystemInfo
     {
-        public static string deviceModel { get { return "PC"; } }
+        // The device model; whoever plays the device may set it.
+        public static string deviceModel { get; set; } = "PC";
         public static string deviceName { get { return System.Environment.MachineName; } }
         public static string deviceUniqueIdentifier { get { return "0"; } }
         public static string operatingSystem { get { return System.Runtime.InteropServices.RuntimeInformation.OSDescription; } }

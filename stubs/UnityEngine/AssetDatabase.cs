@@ -2,7 +2,7 @@
 // Text and .bytes -> TextAsset; .asset -> ScriptableObject from JSON of its serialized fields; .prefab -> a GameObject
 // tree from JSON {"name","active","layer","tag","components":[{"type":..., field or property: value}],"children":[...]}
 // where {"$ref":"child/path","$type":"Component type"} points inside the prefab and {"$asset":"Assets/..."} at another
-// asset; images -> blank Texture2D/Sprite; audio -> blank AudioClip.
+// asset; images -> blank Texture2D/Sprite; audio -> blank AudioClip; fonts -> Font.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,6 +52,7 @@ namespace UnityEditor
             }
             else if (ms_audio.Contains(ext)) o = new AudioClip();
             else if (ext == ".mat") o = new Material((Shader)null);
+            else if (ext == ".ttf" || ext == ".otf" || ext == ".fontsettings") o = new Font(name);
             else if (ext == ".unity" || ext == ".meta") o = null;
             else o = new TextAsset(File.ReadAllBytes(full));
             if (o != null && !(o is GameObject)) o.name = name;

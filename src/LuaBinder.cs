@@ -13,6 +13,11 @@ public static class LuaBinder
         cs_Singleton_cs_AudioManagerWrap.Register(L);
         cs_AssetDescWrap.Register(L);
         cs_AudioManagerWrap.Register(L);
+        cs_RowDataWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("UnityEngine");
+        UnityEngine_AndroidJavaObjectWrap.Register(L);
+        UnityEngine_AndroidJavaClassWrap.Register(L);
         L.EndModule();
         L.EndModule();
     }

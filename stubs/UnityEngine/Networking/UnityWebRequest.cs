@@ -13,6 +13,7 @@ namespace UnityEngine.Networking
 
         readonly string m_method;
         readonly Dictionary<string, string> m_headers = new Dictionary<string, string>();
+        readonly Dictionary<string, string> m_responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         readonly CancellationTokenSource m_cancel = new CancellationTokenSource();
         volatile bool m_bDone;
 
@@ -33,6 +34,16 @@ namespace UnityEngine.Networking
         public string error { get; private set; }
         public long responseCode { get; private set; }
 
+        public static UnityWebRequest Get(string a_url) { return new UnityWebRequest(a_url, "GET"); }
+        public static UnityWebRequest Head(string a_url) { return new UnityWebRequest(a_url, "HEAD"); }
+
+        /// <summary>A header of the reply (Content-Length ...), null when absent or not yet in.</summary>
+        public string GetResponseHeader(string a_name)
+        {
+            string v;
+            return m_bDone && m_responseHeaders.TryGetValue(a_name, out v) ? v : null;
+        }
+
         public static UnityWebRequest Post(string a_url, string a_postData)
         {
             UnityWebRequest req = new UnityWebRequest(a_url, "POST");
@@ -46,9 +57,10 @@ namespace UnityEngine.Networking
         }
 
         /// <summary>Starts the request and returns at once; isDone turns true when the reply is in.</summary>
-        public void SendWebRequest()
+        public UnityWebRequestAsyncOperation SendWebRequest()
         {
             Task.Run(_Run);
+            return new UnityWebRequestAsyncOperation(this);
         }
 
         async Task _Run()
@@ -71,6 +83,10 @@ namespace UnityEngine.Networking
                 using (HttpResponseMessage res = await ms_client.SendAsync(msg, m_cancel.Token))
                 {
                     responseCode = (long)res.StatusCode;
+                    foreach (KeyValuePair<string, IEnumerable<string>> h in res.Headers)
+                        m_responseHeaders[h.Key] = string.Join(", ", h.Value);
+                    foreach (KeyValuePair<string, IEnumerable<string>> h in res.Content.Headers)
+                        m_responseHeaders[h.Key] = string.Join(", ", h.Value);
                     byte[] body = await res.Content.ReadAsByteArrayAsync(m_cancel.Token);
                     if (responseCode >= 400)
                     {
@@ -93,6 +109,13 @@ namespace UnityEngine.Networking
         {
             m_cancel.Cancel();
         }
+    }
+
+    public class UnityWebRequestAsyncOperation : AsyncOperation
+    {
+        public UnityWebRequestAsyncOperation(UnityWebRequest a_request) { webRequest = a_request; }
+        public UnityWebRequest webRequest { get; private set; }
+        public override bool isDone { get { return webRequest.isDone; } }
     }
 
     public class UploadHandler

@@ -15,6 +15,8 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> ms_keysUp = new HashSet<KeyCode>();
 
         public static Vector3 mousePosition { get; set; }
+        // The characters typed in the coming frame ('\b' is backspace).
+        public static string inputString { get; set; } = string.Empty;
         public static bool multiTouchEnabled { get; set; } = true;
         public static bool touchSupported { get; set; } = true;
         public static bool mousePresent { get; set; } = true;
@@ -52,6 +54,7 @@ namespace UnityEngine
         internal static void EndFrame()
         {
             ms_touches = new Touch[0];
+            inputString = string.Empty;
             for (int i = 0; i < 3; i++) ms_down[i] = ms_up[i] = false;
             ms_axes.Clear();
             ms_keysDown.Clear();

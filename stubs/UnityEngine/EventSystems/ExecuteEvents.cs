@@ -70,3 +70,19 @@ namespace UnityEngine.EventSystems
         }
     }
 }
+
+namespace UnityEngine.EventSystems
+{
+    public partial class UIBehaviour
+    {
+        public virtual bool IsActive() { return isActiveAndEnabled; }
+    }
+
+    public partial class PointerEventData
+    {
+        public Vector2 scrollDelta { get; set; }
+        public bool eligibleForClick { get; set; }
+        public Camera pressEventCamera { get { return pointerPressRaycast.module != null ? pointerPressRaycast.module.eventCamera : null; } }
+        public Camera enterEventCamera { get { return pointerCurrentRaycast.module != null ? pointerCurrentRaycast.module.eventCamera : null; } }
+    }
+}

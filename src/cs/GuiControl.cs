@@ -32,6 +32,14 @@ namespace cs
             return true;
         }
 
+        /// <summary>
+        /// Null when the control is not a button.
+        /// </summary>
+        public GuiButton ToButton()
+        {
+            return this as GuiButton;
+        }
+
         public virtual void Clear()
         {
             m_owner = null;

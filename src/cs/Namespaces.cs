@@ -6,3 +6,7 @@ namespace Debugger
 namespace UnityExtension
 {
 }
+
+namespace UnityEngine.Sprites
+{
+}

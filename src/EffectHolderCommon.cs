@@ -139,6 +139,7 @@ public class EffectHolderCommon : IEffectHolder
             ParticleSystemController parCtrl = assetObj.gameObject.GetComponent<ParticleSystemController>();
             if (particleSystem != null && parCtrl != null)
             {
+                parCtrl.Initialize();
                 EffectPar effect = StaticObjPool<EffectPar>.Get();
                 effect.guid = D2Scene.GenGUID();
                 effect.assetObj = assetObj;
@@ -264,6 +265,7 @@ public class EffectHolderCommon : IEffectHolder
             ParticleSystemController parCtrl = assetObj.gameObject.GetComponent<ParticleSystemController>();
             if (particleSystem != null && parCtrl != null)
             {
+                parCtrl.Initialize();
                 EffectPar effect = StaticObjPool<EffectPar>.Get();
                 effect.guid = D2Scene.GenGUID();
                 effect.assetObj = assetObj;

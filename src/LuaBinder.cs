@@ -8,6 +8,10 @@ public static class LuaBinder
     public static void Bind(LuaState L)
     {
         L.BeginModule(null);
+        D2SceneBaceWrap.Register(L);
+        D2SceneWrap.Register(L);
+        D2EntityWrap.Register(L);
+        D2EntityAttachmentWrap.Register(L);
         L.BeginModule("cs");
         cs_Singleton_cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AudioManagerWrap.Register(L);

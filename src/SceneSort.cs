@@ -14,13 +14,7 @@ public class SceneSort : MonoBehaviour
 
     void Start()
     {
-        // Only the children present at Start are sorted; children added later are never included.
         m_childTrans = new List<Transform>();
-        for (int i = 0, j = this.gameObject.transform.childCount; i < j; ++i)
-        {
-            m_childTrans.Add(this.gameObject.transform.GetChild(i));
-        }
-
         m_meshRenderers = new List<MeshRenderer>();
         m_spriteRenderers = new List<SpriteRenderer>();
     }
@@ -28,6 +22,13 @@ public class SceneSort : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        // The children are taken each frame, so entities added or removed later are sorted too.
+        m_childTrans.Clear();
+        for (int i = 0, j = this.gameObject.transform.childCount; i < j; ++i)
+        {
+            m_childTrans.Add(this.gameObject.transform.GetChild(i));
+        }
+
         m_childTrans.Sort(delegate (Transform t1, Transform t2)
         {
             if(t1.localPosition.y == t2.localPosition.y)

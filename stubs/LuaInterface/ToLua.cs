@@ -185,7 +185,48 @@ namespace LuaInterface
 
         public static void PushObject(IntPtr L, object o) { PushVar(L, o); }
         public static void PushSealed<T>(IntPtr L, T o) { PushVar(L, o); }
-        public static void PushValue<T>(IntPtr L, T o) where T : struct { PushVar(L, o); }
+        public static void PushValue<T>(IntPtr L, T o) where T : struct
+        {
+            bool done = false;
+            PushUnity(L, o, ref done);
+            if (!done)
+            {
+                PushStruct(L, o);
+            }
+        }
+
+        // A plain struct (no engine type) crosses by value as a table of its public fields, as Vector3 does.
+        static void PushStruct(IntPtr L, object o)
+        {
+            System.Reflection.FieldInfo[] fields = o.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+            Native.lua_createtable(L, 0, fields.Length);
+            foreach (System.Reflection.FieldInfo f in fields)
+            {
+                Native.PushString(L, f.Name);
+                PushVar(L, f.GetValue(o));
+                Native.lua_rawset(L, -3);
+            }
+        }
+
+        internal static object ToStruct(IntPtr L, int pos, Type t)
+        {
+            pos = Native.lua_absindex(L, pos);
+            object v = Activator.CreateInstance(t);
+            foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+            {
+                Native.PushString(L, f.Name);
+                Native.lua_rawget(L, pos);
+                try
+                {
+                    f.SetValue(v, ChangeType(ToVarObject(L, -1), f.FieldType));
+                }
+                finally
+                {
+                    Native.Pop(L, 1);
+                }
+            }
+            return v;
+        }
         public static void Push(IntPtr L, Array a) { PushVar(L, a); }
         public static void Push(IntPtr L, Type t) { PushVar(L, t); }
         public static void Push(IntPtr L, Enum e) { PushVar(L, e); }
@@ -272,9 +313,14 @@ namespace LuaInterface
 
     public static class StackTraits<T>
     {
-        // Default: a value pushed from C# (PushValue) comes back unboxed; nil gives default(T).
+        // Default: a struct comes from a table of its fields (PushValue), a value pushed as userdata comes back
+        // unboxed; nil gives default(T).
         public static Func<IntPtr, int, T> Check = (L, pos) =>
         {
+            if (typeof(T).IsValueType && Native.lua_type(L, pos) == Native.TTABLE)
+            {
+                return (T)ToLua.ToStruct(L, pos, typeof(T));
+            }
             object o = ToLua.CheckObject(L, pos, typeof(T));
             return o == null ? default(T) : (T)o;
         };

@@ -12,12 +12,14 @@ namespace UnityEngine
         float m_fTime;
         float m_fStopTime = -1f;
         bool m_bPlaying;
+        bool m_bPaused;
         bool m_bEmitted;
 
         public float duration { get { return m_Duration; } }
         public bool loop { get { return m_Looping; } }
         public float time { get { return m_fTime; } }
         public bool isPlaying { get { return m_bPlaying; } }
+        public bool isPaused { get { return m_bPaused; } }
         public bool isStopped { get { return !m_bPlaying && !IsAlive(false); } }
 
         float EmissionEnd()
@@ -27,11 +29,16 @@ namespace UnityEngine
         }
 
         public void Play() { Play(true); }
+        // Resumes a paused system; otherwise starts emitting again (from the start once nothing is alive).
         public void Play(bool withChildren)
         {
-            if (!IsAlive(false)) { m_fTime = 0f; m_fStopTime = -1f; }
-            else if (m_fStopTime >= 0f) m_fStopTime = -1f;
-            m_bEmitted = true;
+            if (!m_bPaused)
+            {
+                if (!IsAlive(false)) m_fTime = 0f;
+                m_fStopTime = -1f;
+                m_bEmitted = true;
+            }
+            m_bPaused = false;
             m_bPlaying = true;
             if (withChildren) ForChildren(p => p.Play(false));
         }
@@ -42,6 +49,7 @@ namespace UnityEngine
         {
             if (m_fStopTime < 0f) m_fStopTime = Mathf.Min(m_fTime, EmissionEnd());
             m_bPlaying = false;
+            m_bPaused = false;
             if (stopBehavior == ParticleSystemStopBehavior.StopEmittingAndClear) m_bEmitted = false;
             if (withChildren) ForChildren(p => p.Stop(false, stopBehavior));
         }
@@ -58,6 +66,7 @@ namespace UnityEngine
             if (m_fStopTime < 0f) m_bEmitted = true;
             m_fTime += t;
             m_bPlaying = false;
+            m_bPaused = true;
             if (withChildren) ForChildren(p => p.Simulate(t, false, restart));
         }
 

@@ -15,6 +15,8 @@ namespace Spine.Unity.Modules.AttachmentTools
         }
 
         public static void Clear(this Skin skin) { skin.m_attachments.Clear(); }
+
+        public static void RemoveAttachment(this Skin skin, int slotIndex, string keyName) { skin.m_attachments.Remove(new KeyValuePair<int, string>(slotIndex, keyName)); }
     }
 
     public static class AtlasUtilities

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using cs;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -174,13 +173,11 @@ public class BattleSceneTests
     public void LuaCreatesASceneAndAnEntityMovesItAndGetsTheAnimationEnd()
     {
         using (TestWorld w = new TestWorld())
-        using (LuaState lua = new LuaState())
         {
             SceneAssets.Write(w);
             new GameObject("GameWorld").AddComponent<GameWorld>();
             w.Frames(1);
-            DelegateFactory.Init();
-            LuaBinder.Bind(lua);
+            LuaManager lua = Singleton<LuaManager>.Get();
             lua.DoString(@"
                 scene = D2Scene.New()
                 scene:Init('Test/Scene.prefab', {x = 0, y = 0, z = 0}, {x = 0, y = 1, z = -10})

@@ -14,7 +14,8 @@ namespace Scripts.UI
 
         public void OnPointerClick(PointerEventData eventData)
         {
-            if (m_list != null)
+            //拖动结束时的点击不算选择
+            if (m_list != null && !eventData.dragging)
             {
                 m_list.OnElementClicked(this);
             }

@@ -166,6 +166,11 @@ namespace cs
                 // The visible callback runs once per element, in index order.
                 _CreateElement(i, arrSelectIdxs != null && arrSelectIdxs.Contains(i));
             }
+            // Elements left over from a larger Setup give their UI back to the pool.
+            foreach (Element elem in m_listUnusedElements)
+            {
+                elem.ReleaseUI();
+            }
             arrSelectIdxs.Clear();
             ListPool<int>.Release(arrSelectIdxs);
         }
@@ -562,6 +567,15 @@ namespace cs
                         }
                     }
                 }
+            }
+            public void ReleaseUI()
+            {
+                _ClearSelectButton();
+                if (m_elementUI != null && m_owner != null)
+                {
+                    m_owner._ReleaseElementUI(m_elementUI);
+                }
+                m_elementUI = null;
             }
             private void _ClearSelectButton()
             {

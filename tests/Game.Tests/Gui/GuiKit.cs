@@ -9,7 +9,11 @@ public sealed class GuiKit : IDisposable
 {
     class Ticker : MonoBehaviour
     {
-        void Update() { Singleton<GuiManager>.Get().Tick(Time.deltaTime); }
+        void Update()
+        {
+            Singleton<AssetManager>.Get().Tick(Time.deltaTime);
+            Singleton<GuiManager>.Get().Tick(Time.deltaTime);
+        }
     }
 
     public readonly TestWorld world = new TestWorld();

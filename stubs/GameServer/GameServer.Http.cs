@@ -23,7 +23,8 @@ namespace GameServer
             m_http = new HttpListener();
             m_http.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", a_port));
             m_http.Start();
-            new Thread(_AcceptHttp) { IsBackground = true, Name = "GameServer http" }.Start();
+            HttpListener http = m_http;
+            new Thread(() => _AcceptHttp(http)) { IsBackground = true, Name = "GameServer http" }.Start();
         }
 
         void _StopHttp()
@@ -31,14 +32,15 @@ namespace GameServer
             foreach (WsPeer p in wsPeers)
                 p.Drop();
             m_http?.Close();
+            m_http = null;
         }
 
-        void _AcceptHttp()
+        void _AcceptHttp(HttpListener a_http)
         {
             while (true)
             {
                 HttpListenerContext ctx;
-                try { ctx = m_http.GetContext(); }
+                try { ctx = a_http.GetContext(); }
                 catch (Exception) { return; }
                 ThreadPool.QueueUserWorkItem(_ => _Serve(ctx));
             }

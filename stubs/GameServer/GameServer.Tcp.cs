@@ -21,22 +21,24 @@ namespace GameServer
             m_tcp = new TcpListener(IPAddress.Loopback, a_port);
             m_tcp.Start();
             tcpPort = ((IPEndPoint)m_tcp.LocalEndpoint).Port;
-            new Thread(_AcceptTcp) { IsBackground = true, Name = "GameServer tcp" }.Start();
+            TcpListener tcp = m_tcp;
+            new Thread(() => _AcceptTcp(tcp)) { IsBackground = true, Name = "GameServer tcp" }.Start();
         }
 
         void _StopTcp()
         {
             m_tcp?.Stop();
+            m_tcp = null;
             foreach (TcpPeer p in tcpPeers)
                 p.Drop();
         }
 
-        void _AcceptTcp()
+        void _AcceptTcp(TcpListener a_tcp)
         {
             while (true)
             {
                 System.Net.Sockets.Socket s;
-                try { s = m_tcp.AcceptSocket(); }
+                try { s = a_tcp.AcceptSocket(); }
                 catch (Exception) { return; }
                 TcpPeer peer = new TcpPeer(this, s);
                 lock (m_tcpPeers)

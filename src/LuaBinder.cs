@@ -9,6 +9,7 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         L.BeginModule("cs");
+        cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AudioManagerWrap.Register(L);
         cs_AssetDescWrap.Register(L);

@@ -21,9 +21,15 @@ namespace cs
         private GameObject m_objRoot = null;
         private GameObject m_objCache = null;
         private bool m_bInited = false;
+        private AssetUpdate m_assetUpdate = null;
 
         public AssetManager()
         {
+        }
+
+        public AssetUpdate assetUpdate
+        {
+            get { return m_assetUpdate; }
         }
 
         public bool isInited
@@ -273,6 +279,7 @@ namespace cs
             m_objCache = new GameObject("Cache");
             m_objCache.transform.SetParent(m_objRoot.transform, false);
             m_objCache.SetActive(false);
+            m_assetUpdate = m_objRoot.AddComponent<AssetUpdate>();
             m_bInited = true;
         }
 
@@ -282,6 +289,7 @@ namespace cs
             UnityEngine.Object.Destroy(m_objRoot);
             m_objRoot = null;
             m_objCache = null;
+            m_assetUpdate = null;
             m_bInited = false;
         }
     }

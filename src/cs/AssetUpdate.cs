@@ -106,6 +106,7 @@ namespace cs
                     File.Delete(versionBundleDownloadPath);
                 }
                 yield return _DownLoadAssets(versionBundleDownloadURL, versionBundleDownloadPath);
+                if (state == EAssetUpdateState.Error) yield break;
                 // 读取版本信息
                 Logger.LogEx("common", "加载版本信息bundle {0}", versionBundleDownloadPath);
                 AssetVersionInfo versionInfo = null;
@@ -133,7 +134,7 @@ namespace cs
                     for (int j = 0; j < versionInfo.arrInfos.Count; ++j)
                     {
                         AssetVersionInfo.UpdateInfo data = versionInfo.arrInfos[j];
-                        if (data.eUpdateType == AssetVersionInfo.EUpdateType.Update || data.eUpdateType == AssetVersionInfo.EUpdateType.New)
+                        if (data.eUpdateType == AssetVersionInfo.EUpdateType.Modify || data.eUpdateType == AssetVersionInfo.EUpdateType.New)
                         {
                             if (data.name != AssetVersionInfo.bundlePath)   // 现在版本bundle放在最后
                             {
@@ -148,6 +149,7 @@ namespace cs
                                 // 下载bundle
                                 downloadURL = _GetDownloadURL(data.name, m_nCurrentMainVersion, nextSubVersion);
                                 yield return _DownLoadAssets(downloadURL, downloadPath);
+                                if (state == EAssetUpdateState.Error) yield break;
                                 // 移动到缓存
                                 if (File.Exists(strCachePath))
                                 {
@@ -248,13 +250,15 @@ namespace cs
                         request.SendWebRequest();
                         Logger.LogEx("common", "资源{0} 请求{1}-{2}", a_strURL, fileLength, totalLength - 1);
                         int index = 0;  // 缓存数据偏移量
-                        while (!request.isDone)
+                        do
                         {
                             yield return null;
                             if (request.isNetworkError || request.isHttpError)
                             {
                                 Logger.Error("下载文件{0}错误！URL：{1}", a_strFilePath, a_strURL);
-                                break;
+                                errorCode = 6;
+                                state = EAssetUpdateState.Error;
+                                yield break;
                             }
                             var buff = request.downloadHandler.data;
                             if (buff != null)
@@ -278,7 +282,7 @@ namespace cs
                                     break;
                                 }
                             }
-                        }
+                        } while (!request.isDone);
                     }
                 }
                 else

@@ -1,15 +1,15 @@
-// Stands in for UnityEngine.AssetBundle: a bundle file is a zip archive whose entries are the assets by name
-// (a ScriptableObject as JSON of its serialized fields, anything else as a TextAsset of the entry's bytes).
+// Stands in for UnityEngine.AssetBundle: a bundle file is a JSON object of its assets by name, each a ScriptableObject
+// as an object of its serialized fields or a TextAsset as a string.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
+using System.Text.Json;
 
 namespace UnityEngine
 {
     public class AssetBundle : Object
     {
-        Dictionary<string, byte[]> m_assets = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
+        Dictionary<string, string> m_assets = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         // The bundle, or null (with an error logged) when the file is missing or not a bundle.
         public static AssetBundle LoadFromFile(string path)
@@ -17,21 +17,14 @@ namespace UnityEngine
             try
             {
                 AssetBundle bundle = new AssetBundle { name = Path.GetFileName(path) };
-                using (ZipArchive zip = ZipFile.OpenRead(path))
+                using (JsonDocument d = JsonDocument.Parse(File.ReadAllText(path)))
                 {
-                    foreach (ZipArchiveEntry e in zip.Entries)
-                    {
-                        using (Stream s = e.Open())
-                        using (MemoryStream ms = new MemoryStream())
-                        {
-                            s.CopyTo(ms);
-                            bundle.m_assets[e.FullName] = ms.ToArray();
-                        }
-                    }
+                    foreach (JsonProperty p in d.RootElement.EnumerateObject())
+                        bundle.m_assets[p.Name] = p.Value.ValueKind == JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText();
                 }
                 return bundle;
             }
-            catch (Exception e) when (e is IOException || e is InvalidDataException || e is UnauthorizedAccessException)
+            catch (Exception e) when (e is IOException || e is JsonException || e is InvalidOperationException || e is UnauthorizedAccessException)
             {
                 Debug.LogError("Unable to open archive file: " + path);
                 return null;
@@ -42,13 +35,13 @@ namespace UnityEngine
 
         public Object LoadAsset(string name, Type type)
         {
-            byte[] data;
+            string data;
             if (m_assets == null || !m_assets.TryGetValue(name, out data)) return null;
             Object o;
             if (typeof(ScriptableObject).IsAssignableFrom(type))
             {
                 o = ScriptableObject.CreateInstance(type);
-                JsonUtility.FromJsonOverwrite(System.Text.Encoding.UTF8.GetString(data), o);
+                JsonUtility.FromJsonOverwrite(data, o);
             }
             else if (type.IsAssignableFrom(typeof(TextAsset))) o = new TextAsset(data);
             else return null;

@@ -16,7 +16,8 @@ namespace UnityEngine
             {
                 using (Utf8JsonWriter w = new Utf8JsonWriter(ms, new JsonWriterOptions { Indented = prettyPrint, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping }))
                 {
-                    Serialization.Write(w, obj, obj.GetType());
+                    if (obj is Object) Serialization.WriteFields(w, obj);
+                    else Serialization.Write(w, obj, obj.GetType());
                 }
                 return Encoding.UTF8.GetString(ms.ToArray());
             }

@@ -112,7 +112,12 @@ namespace UnityEngine
                 w.WriteEndArray();
                 return;
             }
-            if (v == null) v = NewInstance(t);
+            WriteFields(w, v ?? NewInstance(t));
+        }
+
+        // An object of the serialized fields (a MonoBehaviour or ScriptableObject given to JsonUtility too).
+        internal static void WriteFields(Utf8JsonWriter w, object v)
+        {
             w.WriteStartObject();
             foreach (FieldInfo f in Fields(v.GetType()))
             {

@@ -21,11 +21,13 @@ namespace UnityEngine.UI
         [SerializeField] bool m_RaycastTarget = true;
         [SerializeField] Type m_Type;
         [SerializeField] float m_FillAmount = 1f;
+        [SerializeField] Material m_Material;
 
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
         public Color color { get { return m_Color; } set { m_Color = value; } }
         public bool raycastTarget { get { return m_RaycastTarget; } set { m_RaycastTarget = value; } }
         public Type type { get { return m_Type; } set { m_Type = value; } }
+        public Material material { get { return m_Material; } set { m_Material = value; } }
         public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); } }
         public RectTransform rectTransform { get { return transform as RectTransform; } }
     }

@@ -13,6 +13,7 @@ public static class LuaBinder
         D2EntityWrap.Register(L);
         D2EntityAttachmentWrap.Register(L);
         L.BeginModule("cs");
+        cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AudioManagerWrap.Register(L);
         cs_AssetDescWrap.Register(L);

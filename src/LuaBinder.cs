@@ -8,11 +8,21 @@ public static class LuaBinder
     public static void Bind(LuaState L)
     {
         L.BeginModule(null);
+        D2SceneBaceWrap.Register(L);
+        D2SceneWrap.Register(L);
+        D2EntityWrap.Register(L);
+        D2EntityAttachmentWrap.Register(L);
         L.BeginModule("cs");
+        cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AudioManagerWrap.Register(L);
         cs_AssetDescWrap.Register(L);
         cs_AudioManagerWrap.Register(L);
+        cs_RowDataWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("UnityEngine");
+        UnityEngine_AndroidJavaObjectWrap.Register(L);
+        UnityEngine_AndroidJavaClassWrap.Register(L);
         L.EndModule();
         L.EndModule();
     }

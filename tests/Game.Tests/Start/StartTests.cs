@@ -14,6 +14,7 @@ public class StartTests
     {
         D2GameWorld world = new GameObject("GameWorld").AddComponent<D2GameWorld>();
         FrameLoop.RunFrame(1f / 30f);
+        Assert.Empty(FrameLoop.exceptions);
         return world;
     }
 
@@ -71,8 +72,14 @@ public class StartTests
             Assert.Equal(8, lua.DoString<int>("return Events.FrameSyncLostFramesReceived"));
             Assert.Equal(8, Singleton<EventSystem>.Get().GetEventID("FrameSyncLostFramesReceived"));
 
+            // A battle with its scene is cleared before the services it uses go.
+            SceneAssets.Write(w);
+            new D2Scene().Init("Test/Scene.prefab", Vector3Int.zero, new Vector3Int(0, 1, -10));
+            Singleton<D2BattleMain>.Get().StartFrame(false, lua.DoString<LuaFunction>("return Game.OnFrame"), lua.DoString<LuaTable>("return Game"));
             UnityEngine.Object.Destroy(world.gameObject);
             w.Frames(1);
+            Assert.Empty(FrameLoop.exceptions);
+            Assert.Null(D2Scene.Get());
             Assert.Null(GameWorld.Get());
             Assert.False(Alive<LuaManager>() || Alive<AssetManager>() || Alive<EventSystem>() || Alive<GameStateManager>() || Alive<D2BattleMain>());
         }

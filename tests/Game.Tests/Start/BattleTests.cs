@@ -64,67 +64,56 @@ public class BattleTests
     [Fact]
     public void FrameSyncBattleRunsTheServersFramesPausesAndRecoversLostFrames()
     {
-        GameServer.GameServer server = new GameServer.GameServer(GameServer.GameServer.FindCmdAsset(TestWorld.RepoRoot));
-        server.Start(0, 0);
-        try
+        using (NetWorld net = new NetWorld())
         {
-            using (TestWorld w = new TestWorld())
-            {
-                D2GameWorld world = StartTests.StartWorld();
-                world.RegisterGameEvent(Singleton<LuaManager>.Get().DoString<LuaTable>("return {}"));
-                List<int> lostCodes = new List<int>();
-                Singleton<EventSystem>.Get().RegisterHandler((int)ED2EventID.FrameSyncLostFramesReceived, e => lostCodes.Add(e.intParam));
-                SocketManager sockets = Singleton<SocketManager>.Get();
-                bool connected = false;
-                sockets.SetConnectCallback(100, (type, ok) => connected = ok);
-                sockets.ConnectSocket(100, "127.0.0.1", false, server.tcpPort);
-                Until(w, () => connected);
+            TestWorld w = net.world;
+            D2GameWorld world = StartTests.StartWorld();
+            world.RegisterGameEvent(Singleton<LuaManager>.Get().DoString<LuaTable>("return {}"));
+            List<int> lostCodes = new List<int>();
+            Singleton<EventSystem>.Get().RegisterHandler((int)ED2EventID.FrameSyncLostFramesReceived, e => lostCodes.Add(e.intParam));
+            SocketManager sockets = Singleton<SocketManager>.Get();
+            bool connected = false;
+            sockets.SetConnectCallback(100, (type, ok) => connected = ok);
+            sockets.ConnectSocket(100, "127.0.0.1", false, net.server.tcpPort);
+            Until(w, () => connected);
 
-                D2BattleMain battle = StartBattle(true, "b1");
-                battle.SendFrameCommand(Command(2, (int)EFrameCommandType.FireSKill, 4, 5, 6));
-                Until(w, () => Log().Contains("2,1,4,5,6") && battle.GetCurrentFrame() >= 3);
-                string[] log = Log().Split(';');
-                Assert.Equal(Enumerable.Range(1, log.Length).Select(i => i + ":"), log.Select(f => f.Substring(0, f.IndexOf(':') + 1)));
-                Assert.Equal(FrameSyncManager.EState.Update, battle.GetBattleState());
+            D2BattleMain battle = StartBattle(true, "b1");
+            battle.SendFrameCommand(Command(2, (int)EFrameCommandType.FireSKill, 4, 5, 6));
+            Until(w, () => Log().Contains("2,1,4,5,6") && battle.GetCurrentFrame() >= 3);
+            string[] log = Log().Split(';');
+            Assert.Equal(Enumerable.Range(1, log.Length).Select(i => i + ":"), log.Select(f => f.Substring(0, f.IndexOf(':') + 1)));
+            Assert.Equal(FrameSyncManager.EState.Update, battle.GetBattleState());
 
-                battle.PauseFrame();
-                int paused = battle.GetCurrentFrame();
-                Thread.Sleep(300);
-                w.Frames(10, 0.05f);
-                Assert.Equal(paused, battle.GetCurrentFrame());
-                battle.RecoveryFrame();
-                Until(w, () => battle.GetCurrentFrame() > paused + 2);
+            battle.PauseFrame();
+            int paused = battle.GetCurrentFrame();
+            Thread.Sleep(300);
+            w.Frames(10, 0.05f);
+            Assert.Equal(paused, battle.GetCurrentFrame());
+            battle.RecoveryFrame();
+            Until(w, () => battle.GetCurrentFrame() > paused + 2);
 
-                // A dropped connection: frames pushed meanwhile are asked for again and merged.
-                sockets.SetReconnectSuccessCallback(100, type => battle.RequestLostFrames());
-                battle.Reconnect();
-                Assert.Equal(FrameSyncManager.EState.Reconnect, battle.GetBattleState());
-                Until(w, () => lostCodes.Count > 0);
-                Assert.Equal(new[] { 0 }, lostCodes);
-                Assert.Equal(FrameSyncManager.EState.Update, battle.GetBattleState());
-                int resumed = battle.GetCurrentFrame();
-                Until(w, () => battle.GetCurrentFrame() > resumed + 2);
-                log = Log().Split(';');
-                Assert.Equal(Enumerable.Range(1, log.Length).Select(i => i + ":"), log.Select(f => f.Substring(0, f.IndexOf(':') + 1)));
-                Assert.Equal(1, server.received.OfType<SendFrameDataReq>().Count(r => r.uniqueKey == "b1" && r.frameCmdData.Param3 == 6));
+            // A dropped connection: frames pushed meanwhile are asked for again and merged.
+            sockets.SetReconnectSuccessCallback(100, type => battle.RequestLostFrames());
+            battle.Reconnect();
+            Assert.Equal(FrameSyncManager.EState.Reconnect, battle.GetBattleState());
+            Until(w, () => lostCodes.Count > 0);
+            Assert.Equal(new[] { 0 }, lostCodes);
+            Assert.Equal(FrameSyncManager.EState.Update, battle.GetBattleState());
+            int resumed = battle.GetCurrentFrame();
+            Until(w, () => battle.GetCurrentFrame() > resumed + 2);
+            log = Log().Split(';');
+            Assert.Equal(Enumerable.Range(1, log.Length).Select(i => i + ":"), log.Select(f => f.Substring(0, f.IndexOf(':') + 1)));
+            Assert.Equal(1, net.server.received.OfType<SendFrameDataReq>().Count(r => r.uniqueKey == "b1" && r.frameCmdData.Param3 == 6));
 
-                battle.StopFrame();
-                Assert.Equal(FrameSyncManager.EState.Invalid, battle.GetBattleState());
+            battle.StopFrame();
+            Assert.Equal(FrameSyncManager.EState.Invalid, battle.GetBattleState());
 
-                // Re-entering a battle the server does not run: event 8 carries its code, the state stays.
-                battle = StartBattle(true, "gone");
-                battle.ReenterBattle();
-                Until(w, () => lostCodes.Count > 1);
-                Assert.Equal(1, lostCodes[1]);
-                Assert.Equal(FrameSyncManager.EState.ReenterBattle, battle.GetBattleState());
-                // The socket's IO threads finish logging before the folder goes.
-                Singleton<SocketManager>.Destroy();
-                Thread.Sleep(200);
-            }
-        }
-        finally
-        {
-            server.Stop();
+            // Re-entering a battle the server does not run: event 8 carries its code, the state stays.
+            battle = StartBattle(true, "gone");
+            battle.ReenterBattle();
+            Until(w, () => lostCodes.Count > 1);
+            Assert.Equal(1, lostCodes[1]);
+            Assert.Equal(FrameSyncManager.EState.ReenterBattle, battle.GetBattleState());
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Runtime.CompilerServices;
 using cs;
 using LuaInterface;
@@ -57,6 +58,15 @@ public class LuaWrapTests
             Assert.Contains("CallStatic<Int32> getLevel with 2 argument(s)", e[2]);
             Assert.Contains("Call<String> getName with 0 argument(s)", e[3]);
             Assert.Contains("SetStatic<Int32> level with 1 argument(s)", e[4]);
+
+            Assert.Null(Utility.CreateAndroidJavaObject("java.lang.String", "x", null, 3));
+            Assert.Null(Utility.CreateAndroidJavaClass("com.unity3d.player.UnityPlayer"));
+            Assert.Null(Utility.GetAndroidJavaObject("com.unity3d.player.UnityPlayer", "currentActivity"));
+            Logger.Clear();
+            string log = File.ReadAllText(Directory.GetFiles(Application.persistentDataPath, "log_*.txt")[0]);
+            Assert.Contains("[error] CreateAndroidJavaObject java.lang.String error!", log);
+            Assert.Contains("[error] no Java VM: new java.lang.String with 1 argument(s)", log);
+            Assert.Contains("[error] GetAndroidJavaObject com.unity3d.player.UnityPlayer error!", log);
         }
     }
 }

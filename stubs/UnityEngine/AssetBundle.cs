@@ -1,5 +1,4 @@
-// Stands in for UnityEngine.AssetBundle: a bundle file is a JSON object of its assets by name, each a ScriptableObject
-// as an object of its serialized fields or a TextAsset as a string.
+// Stands in for UnityEngine.AssetBundle: a bundle file is a JSON object of its assets by name (ScriptableObject fields or text).
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,4 @@
-// Stands in for Unity IAP (UnityEngine.Purchasing): a store that answers unpaid. Initialization gives the configured
-// products on the next frame; a purchase fails (PaymentDeclined) unless StoreStandIn.SetNextPurchasePaid was called for it.
+// Stands in for Unity IAP (UnityEngine.Purchasing): a store that answers unpaid unless a test's call marks a purchase paid.
 using System;
 using System.Collections.Generic;
 

@@ -189,7 +189,6 @@ namespace LuaInterface
         public static void Push(IntPtr L, Array a) { PushVar(L, a); }
         public static void Push(IntPtr L, Type t) { PushVar(L, t); }
         public static void Push(IntPtr L, Enum e) { PushVar(L, e); }
-        public static void Push(IntPtr L, UnityEngine.Object o) { PushVar(L, o == null ? null : o); }
 
         static partial void PushUnity(IntPtr L, object o, ref bool done);
 

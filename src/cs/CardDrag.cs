@@ -384,9 +384,9 @@ namespace cs
                 if (m_beinDragPos.y > m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
                 {
                     m_cardStatus = ECardStatus.CHANGE;
-                    // Swap: the upward speed is capped at -5. The deceleration is set to -2*|v| so
-                    // that the slide in Update stops quickly.
-                    currSpeed.y = Mathf.Max(currSpeed.y, -5f);
+                    // Swap: the card keeps at least 5 units/s downward and speeds up by 2*|v| per
+                    // second until a frame moves it 80 units or less or it passes y = -500.
+                    currSpeed.y = Mathf.Min(currSpeed.y, -5f);
                     // This overwrites only the y of constA. The x part stays at -10, but Update
                     // zeroes the x of m_distance anyway.
                     constA.y = -2 * Mathf.Abs(currSpeed.y);
@@ -407,7 +407,7 @@ namespace cs
                 if (m_beinDragPos.y > m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
                 {
                     m_cardStatus = ECardStatus.CHANGE;
-                    currSpeed.y = Mathf.Max(currSpeed.y, -5f);
+                    currSpeed.y = Mathf.Min(currSpeed.y, -5f);
                     constA.y = -2 * Mathf.Abs(currSpeed.y);
                 }
             }
@@ -509,13 +509,13 @@ namespace cs
                         beginButton = beginTransform;
                     }
                 }
-                // If no hit had a Canvas, beginButton stays null.
-                GuiButton guibutton = beginButton.GetComponent<GuiButton>();
-                if (guibutton != null)
+                // If no hit had a Canvas, beginButton stays null and nothing begins.
+                GuiButton guibutton = beginButton != null ? beginButton.GetComponent<GuiButton>() : null;
+                // Every card listens to the same input events; only the card that was hit handles
+                // the begin, so OnDragBegin fires once per touch.
+                if (guibutton != null && guibutton.GetComponent<CardDrag>() == this)
                 {
                     OnDragBegin.Call<GuiButton>(guibutton);
-                    // The begin handling goes to the card that was hit, which may not be this
-                    // component. Every card listens to the same input events.
                     CardDrag cardDrag = guibutton.GetComponent<CardDrag>();
                     if (cardDrag != null)
                     {
@@ -549,9 +549,10 @@ namespace cs
                 // worked out before ChangeCardToUp, which reuses the cached angle and distance.
                 isClick = false;
                 m_endDragPos = a_pos;
+                ECardStatus judged = JudgeCardState();
                 if (this.OnDragEnd != null)
                 {
-                    this.OnDragEnd.Call<GuiButton, float, float, int>(m_guiButton, a_pos.x, a_pos.y, (int)JudgeCardState());
+                    this.OnDragEnd.Call<GuiButton, float, float, int>(m_guiButton, a_pos.x, a_pos.y, (int)judged);
                 }
 
                 if (m_cardStatus != ECardStatus.INVALID)
@@ -671,10 +672,10 @@ namespace cs
                                 if (m_state == EComponetState.DOWN)
                                 {
                                     root.position = posEnd;
-                                    // Only the play/down drag records its velocity. ChangeCardToUp
-                                    // later uses that velocity as the launch speed for the slide.
-                                    currSpeed = m_vec3MoveVelocity;
                                 }
+                                // Both drags record their velocity. ChangeCardToUp later uses it
+                                // as the launch speed for the slide.
+                                currSpeed = m_vec3MoveVelocity;
                             }
                         }
                     }

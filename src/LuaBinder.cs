@@ -9,10 +9,16 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         L.BeginModule("cs");
+        cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AudioManagerWrap.Register(L);
         cs_AssetDescWrap.Register(L);
         cs_AudioManagerWrap.Register(L);
+        cs_RowDataWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("UnityEngine");
+        UnityEngine_AndroidJavaObjectWrap.Register(L);
+        UnityEngine_AndroidJavaClassWrap.Register(L);
         L.EndModule();
         L.EndModule();
     }

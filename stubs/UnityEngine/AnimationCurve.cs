@@ -9,6 +9,7 @@ namespace UnityEngine
         public float value;
         public float inTangent;
         public float outTangent;
+        public int tangentMode;
 
         public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
         public Keyframe(float time, float value, float inTangent, float outTangent)
@@ -39,6 +40,20 @@ namespace UnityEngine
             while (i < m_keys.Count && m_keys[i].time < key.time) i++;
             if (i < m_keys.Count && m_keys[i].time == key.time) return -1;
             m_keys.Insert(i, key);
+            return i;
+        }
+
+        // Replaces the key at index, keeping the keys sorted; a time already taken keeps the old key's time.
+        public int MoveKey(int index, Keyframe key)
+        {
+            Keyframe old = m_keys[index];
+            m_keys.RemoveAt(index);
+            int i = AddKey(key);
+            if (i < 0)
+            {
+                key.time = old.time;
+                i = AddKey(key);
+            }
             return i;
         }
 

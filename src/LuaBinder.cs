@@ -12,6 +12,7 @@ public static class LuaBinder
         cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AudioManagerWrap.Register(L);
+        cs_Singleton_cs_CameraManagerWrap.Register(L);
         cs_AssetDescWrap.Register(L);
         cs_AudioManagerWrap.Register(L);
         cs_RowDataWrap.Register(L);

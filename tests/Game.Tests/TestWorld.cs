@@ -44,6 +44,7 @@ public sealed class TestWorld : IDisposable
         JsonBase.UnLoad();
         for (int pass = 0; pass < 2; pass++) DestroySingletons();
         Logger.Clear();
+        GameWorld.bStop = false;
         FrameLoop.DestroyAll();
         try { Directory.Delete(folder, true); } catch (IOException) { }
     }

@@ -87,18 +87,24 @@ namespace GameServer
                 foreach (object m in a_msgs)
                     ms.Write(m_server.Frame(m));
                 byte[] data = ms.ToArray();
+                int half = m_server.splitWrites ? data.Length / 2 : data.Length;
                 lock (this)
                 {
-                    try
+                    SendBytes(data, 0, half);
+                    if (half < data.Length)
                     {
-                        int half = m_server.splitWrites ? data.Length / 2 : data.Length;
-                        m_socket.Send(data, 0, half, SocketFlags.None);
-                        if (half < data.Length)
-                        {
-                            Thread.Sleep(100);
-                            m_socket.Send(data, half, data.Length - half, SocketFlags.None);
-                        }
+                        Thread.Sleep(100);
+                        SendBytes(data, half, data.Length - half);
                     }
+                }
+            }
+
+            /// <summary>Writes raw bytes, e.g. a part of a frame.</summary>
+            public void SendBytes(byte[] a_data, int a_offset, int a_count)
+            {
+                lock (this)
+                {
+                    try { m_socket.Send(a_data, a_offset, a_count, SocketFlags.None); }
                     catch (Exception e) { Console.WriteLine("GameServer: tcp send failed: " + e.Message); }
                 }
             }

@@ -22,10 +22,18 @@ public class ConnectionTests
 
             sm.ConnectSocket(1, "127.0.0.1", false, n.server.tcpPort, true);
             n.Until(() => got.Count == 1 && n.server.tcpPeers.Length == 1);
+            // The server goes away in the middle of a frame; the part must not be glued to the next connection's frames.
+            List<int> codes = new List<int>();
+            sm.RegisterMsgHandler(NetWorld.Cmd("FightStartRsp"), (cmd, data, len) => codes.Add(CSPacket.Deserialize<Fight.FightStartRsp>(data, 0, len).Code));
+            n.server.tcpPeers[0].SendBytes(n.server.Frame(new Fight.FightStartRsp { Code = 1 }), 0, 6);
+            System.Threading.Thread.Sleep(50);
             n.server.tcpPeers[0].Drop();
             n.Until(() => got.Count == 2);
             sm.ReconnectSocket(1);
-            n.Until(() => got.Count == 3);
+            n.Until(() => got.Count == 3 && n.server.tcpPeers.Length == 1);
+            n.server.PushTcp(new Fight.FightStartRsp { Code = 2 });
+            n.Until(() => codes.Count == 1);
+            Assert.Equal(2, codes[0]);
             Assert.Equal(new[] { "1 connect True", "1 disconnect", "1 reconnected" }, got);
 
             got.Clear();

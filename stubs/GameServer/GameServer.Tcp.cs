@@ -112,6 +112,8 @@ namespace GameServer
             /// <summary>Closes the connection cleanly (FIN), as a server shutting a client out does.</summary>
             public override void Drop()
             {
+                lock (m_server.m_tcpPeers)
+                    m_server.m_tcpPeers.Remove(this);
                 try { m_socket.Shutdown(SocketShutdown.Both); } catch (Exception) { }
                 m_socket.Close();
             }

@@ -14,7 +14,7 @@ public class D2SEActor : D2Actor
     protected Dictionary<string, EffectBase> m_dictEffectObjs;
 
     /// <summary>
-    /// Each constructed actor adds itself here, and the static helpers below walk this list.
+    /// Each constructed actor adds itself here until its graph is cleared, and the static helpers below walk this list.
     /// </summary>
     private static List<D2SEActor> ms_actors = new List<D2SEActor>();
 
@@ -27,8 +27,9 @@ public class D2SEActor : D2Actor
         }
     }
 
-    ~D2SEActor()
+    public override void ClearGraph()
     {
+        base.ClearGraph();
         ms_actors.Remove(this);
     }
 
@@ -143,15 +144,15 @@ public class D2SEActor : D2Actor
 
     /// <summary>
     /// Plays like the base overload. When a_strUserData is non-empty, the effect is also recorded
-    /// under that key for SetEffectTrans. If the key is already present, the new effect is not
-    /// recorded.
+    /// under that key for SetEffectTrans. If the key is already present, or the play failed, the new
+    /// effect is not recorded.
     /// </summary>
     public int PlaySpine(string a_strPath, string a_strAnimName, Vector3Int a_pos, Vector3Int a_scale, 
              bool a_bLoop, int a_nLoopDuration, string a_strUserData)
     {
         int nGUID = PlaySpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
 
-        if (!string.IsNullOrEmpty(a_strUserData))
+        if (nGUID != 0 && !string.IsNullOrEmpty(a_strUserData))
         {
             if (m_dictEffectObjs == null)
             {

@@ -12,6 +12,7 @@ public static class LuaBinder
         D2SceneWrap.Register(L);
         D2EntityWrap.Register(L);
         D2EntityAttachmentWrap.Register(L);
+        D2SEActorWrap.Register(L);
         L.BeginModule("cs");
         cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AssetManagerWrap.Register(L);

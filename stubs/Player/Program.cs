@@ -38,18 +38,8 @@ namespace Player
             }
 
             FrameLoop.Reset(project);
-            // The scene's one GameObject: D2GameWorld, or the skill editor's D2SkillGameWorld (issue 9)
-            // once that class is in the build.
-            Type worldType = typeof(D2GameWorld);
-            if (skillEditor)
-            {
-                worldType = typeof(D2GameWorld).Assembly.GetType("D2SkillGameWorld");
-                if (worldType == null)
-                {
-                    Console.Error.WriteLine("--skill-editor: D2SkillGameWorld is not in the build");
-                    return 2;
-                }
-            }
+            // The scene's one GameObject: D2GameWorld, or the skill editor's D2SkillGameWorld.
+            Type worldType = skillEditor ? typeof(D2SkillGameWorld) : typeof(D2GameWorld);
             GameObject scene = new GameObject("GameWorld");
             scene.AddComponent(worldType);
             Console.WriteLine("Player: scene Engine/UnityScene/Main.unity with {0}, project {1}", worldType.Name, Application.dataPath);
@@ -62,9 +52,9 @@ namespace Player
             {
                 float step = 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 30);
                 FrameLoop.RunFrame(step);
-                if (frame == 0 && !GameWorld.bStop && FrameLoop.exceptions.Count == 0 && !skillEditor)
+                if (frame == 0 && !GameWorld.bStop && FrameLoop.exceptions.Count == 0)
                 {
-                    _StartScripts(server, battleKey);
+                    _StartScripts(skillEditor, server, battleKey);
                 }
                 int wait = (int)((frame + 1) * step * 1000) - (int)clock.ElapsedMilliseconds;
                 if (wait > 0)
@@ -75,10 +65,11 @@ namespace Player
 
             bool stopped = GameWorld.bStop;
             int battleFrame = Singleton<D2BattleMain>.Get().GetCurrentFrame();
-            Console.WriteLine("Player: {0} frames in {1:0.0} s{2}{3}", frame, clock.Elapsed.TotalSeconds,
+            Console.WriteLine("Player: {0} frames in {1:0.0} s{2}{3}{4}", frame, clock.Elapsed.TotalSeconds,
                 server != null ? string.Format(", battle '{0}' at frame {1}", battleKey, battleFrame) : "",
+                skillEditor ? string.Format(", skill editor at frame {0}", battleFrame) : "",
                 stopped ? ", the world stopped itself (GameWorld.Stop)" : "");
-            if (server != null)
+            if (server != null || skillEditor)
             {
                 Singleton<D2BattleMain>.Get().StopFrame();
             }
@@ -96,10 +87,16 @@ namespace Player
         /// <summary>
         /// What the game's scripts would do next through their wraps: hand Game:Update to LuaManager and,
         /// with a battle server, connect to it and start a frame-sync battle driven by Game:OnFrame.
+        /// The skill editor's scripts start a local battle driven by SkillEditor:OnFrame.
         /// </summary>
-        static void _StartScripts(string a_server, string a_battleKey)
+        static void _StartScripts(bool a_bSkillEditor, string a_server, string a_battleKey)
         {
             LuaManager lua = Singleton<LuaManager>.Get();
+            if (a_bSkillEditor)
+            {
+                Singleton<D2BattleMain>.Get().StartFrame(false, lua.DoString<LuaFunction>("return SkillEditor.OnFrame"), lua.DoString<LuaTable>("return SkillEditor"));
+                return;
+            }
             LuaTable game = lua.DoString<LuaTable>("return Game");
             lua.SetUpdateFunction(game, lua.DoString<LuaFunction>("return Game.Update"));
             if (a_server == null)

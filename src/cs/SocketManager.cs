@@ -702,14 +702,14 @@ namespace cs
 				}
 			}
 
-			// The timer fires once, when it drops below zero. Each firing uses up one attempt.
+			// The timer fires once, when it reaches zero or below. Each firing uses up one attempt.
 			// After Reconnect, attempts run at about 0 s, then 2 s after each failure, 3 attempts
 			// in total.
 			if(m_fReconnectTime > 0)
 			{
 				m_fReconnectTime -= a_fElapsed;
 
-				if(m_fReconnectTime < 0)
+				if(m_fReconnectTime <= 0)
 				{
 					m_nReconnectCount--;
 					Logger.LogEx("net", "socket{0}:执行重连", m_serverType);

@@ -40,7 +40,7 @@ public class ConnectionTests
             sm.ConnectSocket(2, "127.0.0.1", false, GameServer.GameServer.FreePort());
             n.Until(() => got.Count == 1);
             sm.ReconnectSocket(2);
-            float time = n.Until(() => got.Count == 2, 0.3f);
+            float time = n.Until(() => got.Count == 2, 0.25f);
             Assert.Equal(new[] { "2 connect False", "2 reconnect failed" }, got);
             Assert.True(time >= 4f, "three attempts, 2 s apart");
             Assert.Equal(new[] { "open", "close", "open", "close", "open", "close" }, gui);

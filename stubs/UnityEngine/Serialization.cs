@@ -26,7 +26,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsNotSerialized || f.IsInitOnly || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
-                    if ((f.IsPublic && !engine) || f.IsDefined(typeof(SerializeField), false)) own.Add(f);
+                    if (((f.IsPublic && !engine) || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType)) own.Add(f);
                 }
                 l.InsertRange(0, own);
             }
@@ -52,6 +52,15 @@ namespace UnityEngine
             if (t.IsArray) return t.GetElementType();
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return t.GetGenericArguments()[0];
             return null;
+        }
+        // What the engine serializes: plain values, engine objects and values, [Serializable] types of
+        // the game, and arrays/lists of those.
+        static bool Serializable(Type t)
+        {
+            Type et = ElementType(t);
+            if (et != null) return ElementType(et) == null && Serializable(et);
+            if (IsPlain(t) || typeof(Object).IsAssignableFrom(t) || (t.IsValueType && t.Assembly == typeof(Object).Assembly)) return true;
+            return t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t) && !(t.Namespace ?? "").StartsWith("System");
         }
         static bool IsPlain(Type t) { return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal); }
         internal static object NewInstance(Type t)

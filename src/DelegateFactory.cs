@@ -1,14 +1,14 @@
 using LuaInterface;
 
 /// <summary>
-/// Registers how a Lua function becomes each delegate type the wraps take (ToLua.CheckDelegate):
-/// the delegate calls the function with its arguments.
+/// Registers how a Lua function becomes each delegate type the wraps take (ToLua.CheckDelegate).
 /// </summary>
 public static class DelegateFactory
 {
     public static void Init()
     {
+        DelegateTraits.Register(typeof(D2.OnEffectFinished), f => new D2.OnEffectFinished(() => f.Call()));
         DelegateTraits.Register(typeof(Spine.AnimationState.TrackEntryEventDelegate),
-            func => new Spine.AnimationState.TrackEntryEventDelegate((trackEntry, e) => func.Call(trackEntry, e)));
+            f => new Spine.AnimationState.TrackEntryEventDelegate((entry, e) => f.Call(entry, e)));
     }
 }

@@ -53,13 +53,13 @@ namespace UnityEngine
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return t.GetGenericArguments()[0];
             return null;
         }
-        // What the engine serializes: plain values, engine objects and values, [Serializable] types of
-        // the game, and arrays/lists of those.
+        // What the engine serializes: plain values, engine types (AnimationCurve ...), objects, [Serializable]
+        // types of the game, and arrays/lists of those.
         static bool Serializable(Type t)
         {
             Type et = ElementType(t);
             if (et != null) return ElementType(et) == null && Serializable(et);
-            if (IsPlain(t) || typeof(Object).IsAssignableFrom(t) || (t.IsValueType && t.Assembly == typeof(Object).Assembly)) return true;
+            if (IsPlain(t) || t.Assembly == typeof(Object).Assembly || typeof(Object).IsAssignableFrom(t)) return true;
             return t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t) && !(t.Namespace ?? "").StartsWith("System");
         }
         static bool IsPlain(Type t) { return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal); }

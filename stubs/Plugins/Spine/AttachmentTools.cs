@@ -15,6 +15,7 @@ namespace Spine.Unity.Modules.AttachmentTools
         }
 
         public static void Clear(this Skin skin) { skin.m_attachments.Clear(); }
+        public static void RemoveAttachment(this Skin skin, int slotIndex, string keyName) { skin.RemoveAttachment(slotIndex, keyName); }
     }
 
     public static class AtlasUtilities

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI Image, Outline, Mask and GraphicRaycaster (hits the raycast targets under a canvas).
+// Stand-in for UnityEngine.UI Image, Shadow/Outline, Mask and GraphicRaycaster (hits the raycast targets under a canvas).
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
@@ -12,33 +12,50 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-    public class Image : UIBehaviour
+    public class Image : MaskableGraphic
     {
         public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
 
         [SerializeField] Sprite m_Sprite;
-        [SerializeField] Color m_Color = Color.white;
-        [SerializeField] bool m_RaycastTarget = true;
         [SerializeField] Type m_Type;
         [SerializeField] float m_FillAmount = 1f;
-        [SerializeField] Material m_Material;
 
-        public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
-        public Color color { get { return m_Color; } set { m_Color = value; } }
-        public bool raycastTarget { get { return m_RaycastTarget; } set { m_RaycastTarget = value; } }
+        public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; SetVerticesDirty(); } }
         public Type type { get { return m_Type; } set { m_Type = value; } }
-        public Material material { get { return m_Material; } set { m_Material = value; } }
         public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); } }
-        public RectTransform rectTransform { get { return transform as RectTransform; } }
     }
 
-    public class Outline : UIBehaviour
+    public class Shadow : BaseMeshEffect
     {
         [SerializeField] Color m_EffectColor = new Color(0f, 0f, 0f, 0.5f);
         [SerializeField] Vector2 m_EffectDistance = new Vector2(1f, -1f);
 
         public Color effectColor { get { return m_EffectColor; } set { m_EffectColor = value; } }
         public Vector2 effectDistance { get { return m_EffectDistance; } set { m_EffectDistance = value; } }
+        public override void ModifyMesh(VertexHelper vh) { }
+    }
+
+    public class Outline : Shadow
+    {
+    }
+
+    // Clips raycasts (and, in the engine, drawing) of the objects under it to its rect.
+    [RequireComponent(typeof(RectTransform))]
+    public class Mask : UIBehaviour, ICanvasRaycastFilter
+    {
+        [SerializeField] bool m_ShowMaskGraphic = true;
+
+        public RectTransform rectTransform { get { return transform as RectTransform; } }
+        public bool showMaskGraphic { get { return m_ShowMaskGraphic; } set { m_ShowMaskGraphic = value; } }
+        public Graphic graphic { get { return GetComponent<Graphic>(); } }
+
+        public virtual bool MaskEnabled() { return IsActive() && graphic != null; }
+        public virtual bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera)
+        {
+            return !isActiveAndEnabled || RectTransformUtility.RectangleContainsScreenPoint(rectTransform, sp, eventCamera);
+        }
+        // No stencil here: nothing is drawn.
+        public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
     }
 
     public class GraphicRaycaster : BaseRaycaster
@@ -59,7 +76,7 @@ namespace UnityEngine.UI
             Canvas canvas = GetComponent<Canvas>();
             Camera cam = eventCamera;
             int depth = 0;
-            foreach (Image g in GetComponentsInChildren<Image>())
+            foreach (Graphic g in GetComponentsInChildren<Graphic>())
             {
                 depth++;
                 RectTransform rt = g.rectTransform;

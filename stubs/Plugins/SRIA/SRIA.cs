@@ -37,8 +37,6 @@ namespace ScrollViewAdapter
         float m_scrollFrom, m_scrollTo, m_duration, m_elapsed = -1f;
 
         public TParams Params { get { return m_params; } }
-        public bool IsInitialized { get; private set; }
-        public int VisibleItemsCount { get { return m_visible.Count; } }
         RectTransform View { get { return m_params.viewport != null ? m_params.viewport : (RectTransform)m_scrollRect.transform; } }
 
         public virtual void Init()
@@ -46,7 +44,6 @@ namespace ScrollViewAdapter
             m_scrollRect = GetComponent<ScrollRect>();
             if (m_params.content == null) m_params.content = m_scrollRect.content;
             if (m_params.itemPrefab != null) m_params.itemPrefab.gameObject.SetActive(false);
-            IsInitialized = true;
         }
 
         public int GetItemsCount() { return m_sizes.Count; }
@@ -90,7 +87,6 @@ namespace ScrollViewAdapter
             Refresh();
         }
 
-        public float GetItemSize(int itemIndex) { return m_sizes[itemIndex]; }
 
         // The item's point at normalizedPositionOfItemPivotToUse (0 top, 1 bottom) comes to the viewport's point at
         // normalizedOffsetFromViewportStart, as far as the content allows.

@@ -5,7 +5,8 @@ using Xunit;
 
 public class GuiControlsTests
 {
-    // A slider with its fill, a plain scroll view, and a toggle under a click-through cover.
+    // A slider with its fill, a plain scroll view, a toggle under a click-through cover, an input field, and labels
+    // on Super Text Mesh and on UI Text.
     const string Prefab = @"{ ""name"": ""Panel"", ""components"": [ { ""type"": ""UnityEngine.RectTransform"" }, { ""type"": ""cs.GuiObject"" } ],
       ""children"": [
         { ""name"": ""Bar"", ""components"": [ { ""type"": ""UnityEngine.RectTransform"", ""sizeDelta"": { ""x"": 200, ""y"": 20 } },
@@ -19,7 +20,12 @@ public class GuiControlsTests
         { ""name"": ""Toggle"", ""components"": [ { ""type"": ""UnityEngine.RectTransform"", ""localPosition"": { ""x"": 0, ""y"": 400, ""z"": 0 } },
             { ""type"": ""UnityEngine.UI.Image"" }, { ""type"": ""UnityEngine.UI.Toggle"" }, { ""type"": ""cs.GuiToggle"", ""m_nID"": 3 } ] },
         { ""name"": ""Cover"", ""components"": [ { ""type"": ""UnityEngine.RectTransform"", ""localPosition"": { ""x"": 0, ""y"": 400, ""z"": 0 } },
-            { ""type"": ""UnityEngine.UI.Image"" }, { ""type"": ""PassEvent"" } ] } ] }";
+            { ""type"": ""UnityEngine.UI.Image"" }, { ""type"": ""PassEvent"" } ] },
+        { ""name"": ""Input"", ""components"": [ { ""type"": ""UnityEngine.RectTransform"", ""sizeDelta"": { ""x"": 200, ""y"": 40 }, ""localPosition"": { ""x"": 0, ""y"": -100, ""z"": 0 } },
+            { ""type"": ""UnityEngine.UI.Image"" }, { ""type"": ""UnityEngine.UI.InputField"" }, { ""type"": ""cs.GuiInputFiled"", ""m_nID"": 9 } ] },
+        { ""name"": ""Stm"", ""components"": [ { ""type"": ""UnityEngine.RectTransform"" }, { ""type"": ""SuperTextMesh"" }, { ""type"": ""cs.GuiLabel"", ""m_nID"": 10 } ] },
+        { ""name"": ""Txt"", ""components"": [ { ""type"": ""UnityEngine.RectTransform"" }, { ""type"": ""UnityEngine.UI.Text"" },
+            { ""type"": ""UnityEngine.UI.Outline"" }, { ""type"": ""cs.GuiLabel"", ""m_nID"": 11 } ] } ] }";
 
     [Fact]
     public void SliderPassesProgressAndReportsChangesAndLoadsTheFillSpriteNowOrLater()
@@ -76,6 +82,46 @@ public class GuiControlsTests
             Assert.Same(toggle, kit.lua.DoString<object>("return got"));
             toggle.IsOn = false;
             Assert.False(toggle.GetComponent<Toggle>().isOn);
+        }
+    }
+
+    [Fact]
+    public void TypedTextReachesLuaAndTextReadsAndWritesTheField()
+    {
+        using (GuiKit kit = new GuiKit(Prefab))
+        {
+            GuiInputFiled input = kit.Control<GuiInputFiled>(9);
+            input.onValueChanged = kit.Fn("function(s) log[#log + 1] = s end");
+            kit.Click(new Vector2(384, 583));
+            Input.inputString = "hi\b!";
+            kit.Frames(1);
+            Assert.Equal("h,hi,h,h!", kit.Log());
+            input.Text = "abc";
+            Assert.Equal("abc", input.GetComponent<InputField>().text);
+            Assert.EndsWith(",abc", kit.Log());
+        }
+    }
+
+    [Fact]
+    public void LabelsSetTextAndColoursOnSuperTextMeshElseOnTextAndOutline()
+    {
+        using (GuiKit kit = new GuiKit(Prefab))
+        {
+            GuiLabel stm = kit.Control<GuiLabel>(10), txt = kit.Control<GuiLabel>(11);
+            stm.text = "hello";
+            stm.SetColor("#FF0000");
+            stm.SetEffectColor(0, 0, 1);
+            SuperTextMesh mesh = stm.GetComponent<SuperTextMesh>();
+            Assert.Equal("hello", mesh.text);
+            Assert.Equal(Color.red, mesh.color);
+            Assert.Equal(Color.blue, mesh.effectColor);
+
+            txt.text = "world";
+            txt.SetColor(0, 1, 0);
+            txt.SetEffectColor("#0000FF80");
+            Assert.Equal("world", txt.GetComponent<Text>().text);
+            Assert.Equal(Color.green, txt.GetComponent<Text>().color);
+            Assert.Equal(new Color(0, 0, 1, 128 / 255f), txt.GetComponent<Outline>().effectColor);
         }
     }
 }

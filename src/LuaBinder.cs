@@ -19,6 +19,9 @@ public static class LuaBinder
         L.BeginModule("UnityEngine");
         UnityEngine_AndroidJavaObjectWrap.Register(L);
         UnityEngine_AndroidJavaClassWrap.Register(L);
+        L.BeginModule("UI");
+        UnityEngine_UI_MaskWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.EndModule();
     }

@@ -274,6 +274,10 @@ namespace cs
                 //使用池资源需先释放资源，若使用 DestroyObjectNoUseCache 或 DestroyObjectAndCache 方法，加载资源对象时会自动释放
                 Singleton<AssetManager>.Get().DestroyObject(m_assetSpine);
                 m_assetSpine = null;
+                // Forgets the released object too, so setting the same path again loads it anew.
+                m_strSpinePath = null;
+                m_objSpine = null;
+                m_skeletonAnimation = null;
             }
             base.Clear();
         }

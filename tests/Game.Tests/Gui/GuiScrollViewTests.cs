@@ -77,6 +77,8 @@ public class GuiScrollViewTests
             inner.SetParentScrollView(list, 0, 10);
             inner.ToNextPage(4);
             Assert.Equal(1f - 5f / 9f, list.verticalNormalizedPosition, 3);
+            kit.Frames(10);
+            Assert.EndsWith("c3,c5", kit.Log());
         }
     }
 }

@@ -1,5 +1,4 @@
-// Stand-in for the scroll-view adapter plug-in (ChatSRIA's base): a vertical list of items of their own sizes over a
-// ScrollRect; only the visible ones have views, made from the item prefab and recycled.
+// Stand-in for the scroll-view adapter plug-in under ChatSRIA: items of their own heights, views only for visible ones.
 using System;
 using System.Collections.Generic;
 using UnityEngine;

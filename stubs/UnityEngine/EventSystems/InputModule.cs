@@ -1,5 +1,4 @@
-// Stand-in for UnityEngine.EventSystems input modules: the event system turns the frame's mouse and touches into
-// pointer down/up/click and drag events on what the raycasters hit.
+// Stand-in for UnityEngine.EventSystems input modules: the frame's mouse and touches become pointer and drag events.
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems

@@ -189,7 +189,7 @@ public class D2MainScene : D2SceneBace
                 m_allAnims[i].Update(a_timeElapsed);
         }
         if(m_effectHolder != null)
-            m_effectHolder.UpdateEffects((int)a_timeElapsed);
+            m_effectHolder.UpdateEffects((int)(a_timeElapsed * Utility.floatRate));
 
         //update camera
         if(m_cameraController != null)

@@ -12,6 +12,8 @@ public static class LuaBinder
         D2SceneWrap.Register(L);
         D2EntityWrap.Register(L);
         D2EntityAttachmentWrap.Register(L);
+        D2MainSceneWrap.Register(L);
+        D2MainCityEntityWrap.Register(L);
         L.BeginModule("cs");
         cs_AssetManagerWrap.Register(L);
         cs_Singleton_cs_AssetManagerWrap.Register(L);

@@ -12,6 +12,8 @@ public static class LuaBinder
         D2SceneWrap.Register(L);
         D2EntityWrap.Register(L);
         D2EntityAttachmentWrap.Register(L);
+        D2MainSceneWrap.Register(L);
+        D2MainCityEntityWrap.Register(L);
         D2SEActorWrap.Register(L);
         L.BeginModule("cs");
         cs_AssetManagerWrap.Register(L);
@@ -25,6 +27,9 @@ public static class LuaBinder
         L.BeginModule("UnityEngine");
         UnityEngine_AndroidJavaObjectWrap.Register(L);
         UnityEngine_AndroidJavaClassWrap.Register(L);
+        L.BeginModule("UI");
+        UnityEngine_UI_MaskWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.EndModule();
     }

@@ -27,11 +27,6 @@ public sealed class CardHand : IDisposable
 
     public CardHand(bool listen = true)
     {
-        // The card code works in reference pixels on the UI plane z = 0 (one world unit of the UI camera is one
-        // pixel of the 768x1366 screen; cards are dragged at z 0, the curve at z -1 in front).
-        Camera ui = Singleton<GuiManager>.Get().uiCamera;
-        ui.orthographicSize = 683f;
-        ui.transform.position = new Vector3(0f, 0f, -100f);
         Vector3[] placesCanvas = Singleton<GuiManager>.Get().UICorners;
         Transform canvas = Singleton<GuiManager>.Get().UIRoot.GetComponentInChildren<Canvas>().transform;
         world.WriteMedia("Test/Battle/Hand.prefab", "{\"name\":\"Hand\",\"components\":[{\"type\":\"UnityEngine.RectTransform\",\"localPosition\":{\"x\":0,\"y\":-200,\"z\":0}},"

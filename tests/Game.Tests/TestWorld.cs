@@ -14,6 +14,8 @@ public sealed class TestWorld : IDisposable
     {
         folder = Path.Combine(Path.GetTempPath(), "game_test_" + Guid.NewGuid().ToString("N"));
         CopyDirectory(Path.Combine(RepoRoot, "Assets"), Path.Combine(folder, "Assets"));
+        // A service left by an earlier world (one re-created while that world was torn down) would hold destroyed objects.
+        for (int pass = 0; pass < 2; pass++) DestroySingletons();
         FrameLoop.Reset(folder);
     }
 

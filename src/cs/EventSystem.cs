@@ -6,13 +6,12 @@ namespace cs
 {
     /// <summary>
     /// Game events by id: each defined event has a GameEventHandler holding its C# and Lua
-    /// listeners. SendEventImmediate reaches them at once, SendEvent on the next Tick.
+    /// listeners. SendEventImmediate reaches them at once.
     /// </summary>
     public class EventSystem : Singleton<EventSystem>, IUpdate
     {
         private Dictionary<int, GameEventHandler> m_dictHandlers = new Dictionary<int, GameEventHandler>();
         private Dictionary<string, int> m_dictEventIDs = new Dictionary<string, int>();
-        private List<Event> m_listEvents = new List<Event>();
 
         /// <summary>
         /// A name defined again points at the latest id.
@@ -93,63 +92,24 @@ namespace cs
 
         public void SendEventImmediate(string a_strName, string a_strParam)
         {
-            Event evt = _CreateStringEvent(a_strName, a_strParam);
-            if (evt != null)
-            {
-                _Handle(evt);
-            }
-        }
-
-        public void SendEvent(int a_nID, int a_nParam)
-        {
-            Event evt = new Event();
-            evt.id = a_nID;
-            evt.eParamType = Event.EParamType.Int;
-            evt.intParam = a_nParam;
-            m_listEvents.Add(evt);
-        }
-
-        public void SendEvent(string a_strName, string a_strParam)
-        {
-            Event evt = _CreateStringEvent(a_strName, a_strParam);
-            if (evt != null)
-            {
-                m_listEvents.Add(evt);
-            }
-        }
-
-        /// <summary>
-        /// Delivers the events queued before this Tick; those sent by listeners wait for the next.
-        /// </summary>
-        public void Tick(float a_fElapsed)
-        {
-            if (m_listEvents.Count == 0)
-            {
-                return;
-            }
-            List<Event> events = ListPool<Event>.Get();
-            events.AddRange(m_listEvents);
-            m_listEvents.Clear();
-            for (int i = 0; i < events.Count; ++i)
-            {
-                _Handle(events[i]);
-            }
-            ListPool<Event>.Release(events);
-        }
-
-        private Event _CreateStringEvent(string a_strName, string a_strParam)
-        {
             int nID = GetEventID(a_strName);
             if (nID < 0)
             {
                 Logger.Error("事件未定义：{0}", a_strName);
-                return null;
+                return;
             }
             Event evt = new Event();
             evt.id = nID;
             evt.eParamType = Event.EParamType.String;
             evt.stringParam = a_strParam;
-            return evt;
+            _Handle(evt);
+        }
+
+        /// <summary>
+        /// Nothing is queued: every event is sent immediately.
+        /// </summary>
+        public void Tick(float a_fElapsed)
+        {
         }
 
         private GameEventHandler _GetHandler(int a_nID)
@@ -184,7 +144,6 @@ namespace cs
             }
             m_dictHandlers.Clear();
             m_dictEventIDs.Clear();
-            m_listEvents.Clear();
         }
     }
 }

@@ -29,8 +29,6 @@ public class EventTests
             events.UnregisterHandler(1, onEvent);
             events.UnregisterHandlers(7);
             events.SendEventImmediate(1, 43);
-            events.SendEvent(1, 44);
-            events.Tick(0.1f);
             Assert.Equal(2, got.Count);
             Assert.Equal(2, lua.DoString<int>("return #calls"));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using cs;
 using UnityEngine;
@@ -36,6 +37,16 @@ public sealed class TestWorld : IDisposable
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         File.WriteAllText(path, text);
         return path;
+    }
+
+    // Runs the Player host on this project folder as its command line would; returns its exit code and what it printed.
+    public int RunPlayer(out string output, params string[] args)
+    {
+        TextWriter stdout = Console.Out;
+        StringWriter writer = new StringWriter();
+        Console.SetOut(writer);
+        try { return Player.Program.Main(args.Concat(new[] { "--project", folder }).ToArray()); }
+        finally { Console.SetOut(stdout); output = writer.ToString(); }
     }
 
     public void Frames(int count, float deltaTime = 1f / 30f) { FrameLoop.RunFrames(count, deltaTime); }

@@ -26,18 +26,14 @@ public class SkillEditorTests
     {
         using (TestWorld w = new TestWorld())
         {
-            TextWriter stdout = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
-            int code;
-            try { code = Player.Program.Main(new[] { "--skill-editor", "--frames", "10", "--project", w.folder }); }
-            finally { Console.SetOut(stdout); }
+            string output;
+            int code = w.RunPlayer(out output, "--skill-editor", "--frames", "10");
 
             Assert.Equal(0, code);
-            Assert.Contains("with D2SkillGameWorld", output.ToString());
+            Assert.Contains("with D2SkillGameWorld", output);
             // Nine ticks of 33 ms after the start give four 66 ms frames.
-            Assert.Contains("Player: 10 frames", output.ToString());
-            Assert.Contains("skill editor at frame 4", output.ToString());
+            Assert.Contains("Player: 10 frames", output);
+            Assert.Contains("skill editor at frame 4", output);
             Assert.Null(GameWorld.Get());
         }
     }

@@ -28,17 +28,13 @@ public class StartTests
     {
         using (TestWorld w = new TestWorld())
         {
-            TextWriter stdout = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
-            int code;
-            try { code = Player.Program.Main(new[] { "--frames", "3", "--project", w.folder }); }
-            finally { Console.SetOut(stdout); }
+            string output;
+            int code = w.RunPlayer(out output, "--frames", "3");
 
             string log = Directory.GetFiles(Application.persistentDataPath, "log_*.txt").Single();
             Assert.Equal(0, code);
-            Assert.Contains("Player: 3 frames", output.ToString());
-            Assert.Contains("Player: log in " + log, output.ToString());
+            Assert.Contains("Player: 3 frames", output);
+            Assert.Contains("Player: log in " + log, output);
             Assert.Null(GameWorld.Get());
             Assert.False(Alive<LuaManager>());
         }

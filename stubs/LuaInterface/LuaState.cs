@@ -404,15 +404,6 @@ return H
             PCall(4, 0, top);
         }
 
-        public void RegConstant(string name, double d)
-        {
-            PushTarget();
-            Native.PushString(L, name);
-            Native.lua_pushnumber(L, d);
-            Native.lua_rawset(L, -3);
-            Native.Pop(L, 1);
-        }
-
         public void EndClass()
         {
             Native.lua_settop(L, m_classPos - 1);

@@ -21,19 +21,9 @@ namespace UnityEngine
         public static string persistentDataPath { get { return Project + "/Persistent"; } }
         public static string temporaryCachePath { get { return Project + "/Temp"; } }
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
-        public static bool isEditor { get { return false; } }
         public static bool isPlaying { get { return true; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static string version { get; set; } = "1.0";
-        public static string identifier { get; set; } = "com.game.client";
-        public static string productName { get; set; } = "Game";
-        public static string unityVersion { get { return "2019.4"; } }
-        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static void Quit() { }
-        public static void OpenURL(string url) { }
     }
 
     public enum RuntimePlatform
@@ -42,17 +32,9 @@ namespace UnityEngine
         LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
     }
 
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-
-    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
-
     public static class SystemInfo
     {
         // The device model; whoever plays the device may set it.
         public static string deviceModel { get; set; } = "PC";
-        public static string deviceName { get { return System.Environment.MachineName; } }
-        public static string deviceUniqueIdentifier { get { return "0"; } }
-        public static string operatingSystem { get { return System.Runtime.InteropServices.RuntimeInformation.OSDescription; } }
-        public static int systemMemorySize { get { return 4096; } }
     }
 }

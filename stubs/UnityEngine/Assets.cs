@@ -54,7 +54,6 @@ namespace UnityEngine
         public virtual int width { get; set; }
         public virtual int height { get; set; }
         public FilterMode filterMode { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
     }
 
     public partial class Texture2D : Texture
@@ -62,11 +61,7 @@ namespace UnityEngine
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { }
         public static Texture2D whiteTexture { get { return new Texture2D(4, 4); } }
-        public Color GetPixel(int x, int y) { return Color.white; }
-        public void SetPixel(int x, int y, Color color) { }
         public void Apply() { }
-        public bool LoadImage(byte[] data) { return data != null; }
-        public byte[] EncodeToPNG() { return new byte[0]; }
     }
 
     public class RenderTexture : Texture
@@ -75,7 +70,6 @@ namespace UnityEngine
     }
 
     public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
     public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
 
     public partial class Sprite : Object
@@ -84,7 +78,6 @@ namespace UnityEngine
         public Rect rect { get; private set; }
         public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
-        public Rect textureRect { get { return rect; } }
         public Vector4 border { get; private set; }
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return Create(texture, rect, pivot, 100f); }
@@ -97,7 +90,6 @@ namespace UnityEngine
     public partial class Shader : Object
     {
         public static Shader Find(string name) { return new Shader { name = name }; }
-        public static int PropertyToID(string name) { return name.GetHashCode(); }
     }
 
     public partial class Material : Object
@@ -114,10 +106,8 @@ namespace UnityEngine
         public Shader shader { get; set; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public int renderQueue { get; set; } = 2000;
 
         T Get<T>(string key) { return m_values.TryGetValue(key, out object v) && v is T t ? t : default(T); }
-        public bool HasProperty(string key) { return m_values.ContainsKey(key); }
         public float GetFloat(string key) { return Get<float>(key); }
         public void SetFloat(string key, float value) { m_values[key] = value; }
         public int GetInt(string key) { return Get<int>(key); }
@@ -125,12 +115,9 @@ namespace UnityEngine
         public Color GetColor(string key) { return m_values.ContainsKey(key) ? Get<Color>(key) : Color.white; }
         public void SetColor(string key, Color value) { m_values[key] = value; }
         public Vector4 GetVector(string key) { return Get<Vector4>(key); }
-        public void SetVector(string key, Vector4 value) { m_values[key] = value; }
         public Texture GetTexture(string key) { return Get<Texture>(key); }
         public void SetTexture(string key, Texture value) { m_values[key] = value; }
         public void SetTextureScale(string key, Vector2 value) { m_values[key + "_ST"] = value; }
         public void CopyPropertiesFromMaterial(Material mat) { foreach (KeyValuePair<string, object> p in mat.m_values) m_values[p.Key] = p.Value; }
-        public void EnableKeyword(string keyword) { }
-        public void DisableKeyword(string keyword) { }
     }
 }

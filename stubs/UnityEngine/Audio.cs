@@ -15,7 +15,6 @@ namespace UnityEngine
         {
             return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, length = (float)lengthSamples / frequency };
         }
-        public bool LoadAudioData() { return true; }
     }
 
     public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
@@ -26,16 +25,13 @@ namespace UnityEngine
         [SerializeField] float m_volume = 1f;
         [SerializeField] float m_pitch = 1f;
         [SerializeField] bool m_loop;
-        [SerializeField] bool m_mute;
         [SerializeField] bool m_playOnAwake = true;
         float m_fStart = -1f;
         readonly List<float> m_oneShotEnds = new List<float>();
 
         public AudioClip clip { get { return m_clip; } set { m_clip = value; } }
         public float volume { get { return m_volume; } set { m_volume = Mathf.Clamp01(value); } }
-        public float pitch { get { return m_pitch; } set { m_pitch = value; } }
         public bool loop { get { return m_loop; } set { m_loop = value; } }
-        public bool mute { get { return m_mute; } set { m_mute = value; } }
         public bool playOnAwake { get { return m_playOnAwake; } set { m_playOnAwake = value; } }
         public float time { get { return m_fStart < 0f ? 0f : Time.time - m_fStart; } }
 
@@ -57,7 +53,6 @@ namespace UnityEngine
         public void Play(ulong delay) { Play(); }
         public void Stop() { m_fStart = -1f; m_oneShotEnds.Clear(); }
         public void Pause() { m_fStart = -1f; }
-        public void UnPause() { }
         public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
         public void PlayOneShot(AudioClip clip, float volumeScale)
         {

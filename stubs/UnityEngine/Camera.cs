@@ -26,12 +26,8 @@ namespace UnityEngine
         public float depth { get { return m_depth; } set { m_depth = value; } }
         public int cullingMask { get { return m_cullingMask; } set { m_cullingMask = value; } }
         public Rect rect { get { return m_rect; } set { m_rect = value; } }
-        public Color backgroundColor { get { return m_backgroundColor; } set { m_backgroundColor = value; } }
         public CameraClearFlags clearFlags { get { return m_clearFlags; } set { m_clearFlags = value; } }
-        public RenderTexture targetTexture { get; set; }
         public Rect pixelRect { get { return new Rect(m_rect.x * Screen.width, m_rect.y * Screen.height, m_rect.width * Screen.width, m_rect.height * Screen.height); } }
-        public int pixelWidth { get { return (int)pixelRect.width; } }
-        public int pixelHeight { get { return (int)pixelRect.height; } }
         public float aspect { get { Rect r = pixelRect; return r.height > 0f ? r.width / r.height : 1f; } }
 
         // The enabled camera tagged MainCamera.
@@ -46,8 +42,6 @@ namespace UnityEngine
                 return null;
             }
         }
-        public static Camera[] allCameras { get { return ms_enabled.ToArray(); } }
-        public static int allCamerasCount { get { return ms_enabled.Count; } }
 
         internal override void OnEnableChanged(bool on)
         {
@@ -88,7 +82,6 @@ namespace UnityEngine
             return new Ray(a, b - a);
         }
         public Ray ScreenPointToRay(Vector3 p) { return ViewportPointToRay(ScreenToViewportPoint(p)); }
-        public void Render() { }
     }
 
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }

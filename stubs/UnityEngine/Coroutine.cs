@@ -91,14 +91,6 @@ namespace UnityEngine
         public WaitForSecondsRealtime(float seconds) { m_fSeconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -126,7 +118,6 @@ namespace UnityEngine
     {
         public virtual bool isDone { get; protected internal set; }
         public virtual float progress { get { return isDone ? 1f : 0f; } }
-        public bool allowSceneActivation { get; set; } = true;
         public int priority { get; set; }
         public event Action<AsyncOperation> completed;
         protected internal void RaiseCompleted() { completed?.Invoke(this); }

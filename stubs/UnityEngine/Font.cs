@@ -23,8 +23,6 @@ namespace UnityEngine
         public Vector2 uvBottomRight;
         public Vector2 uvTopRight;
         public Vector2 uvTopLeft;
-        public int glyphWidth { get { return maxX - minX; } }
-        public int glyphHeight { get { return maxY - minY; } }
     }
 
     // Glyphs: a box 0..size tall; wide (CJK) characters are size wide, others size/2 (bold +1), space has no box.
@@ -43,8 +41,6 @@ namespace UnityEngine
         public int fontSize { get; set; } = 14;
         public bool dynamic { get { return true; } }
         public int lineHeight { get { return fontSize; } }
-
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size }; }
 
         public bool HasCharacter(char c) { return c >= ' '; }
 
@@ -104,7 +100,6 @@ namespace UnityEngine
         public Vector2 uv0;
         public Vector2 uv1;
 
-        public static UIVertex simpleVert = new UIVertex { color = new Color32(255, 255, 255, 255), normal = Vector3.back };
     }
 
     public class Mesh : Object
@@ -117,6 +112,5 @@ namespace UnityEngine
         public int vertexCount { get { return vertices.Length; } }
         public Color[] colors { get { return Array.ConvertAll(colors32, c => (Color)c); } }
         public void Clear() { vertices = new Vector3[0]; colors32 = new Color32[0]; uv = new Vector2[0]; triangles = new int[0]; }
-        public void RecalculateBounds() { }
     }
 }

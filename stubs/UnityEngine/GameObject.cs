@@ -36,7 +36,6 @@ namespace UnityEngine
         {
             get { return m_bActiveSelf && (m_transform.m_parent == null || m_transform.m_parent.m_gameObject.activeInHierarchy); }
         }
-        public bool isStatic { get; set; }
 
         public void SetActive(bool value)
         {
@@ -160,15 +159,6 @@ namespace UnityEngine
                     Transform t = go.m_transform.Find(first.Substring(slash + 1));
                     if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
                 }
-            }
-            return null;
-        }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            foreach (GameObject go in ms_all)
-            {
-                if (go.tag == tag && go.activeInHierarchy) return go;
             }
             return null;
         }

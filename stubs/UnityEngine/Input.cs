@@ -18,8 +18,6 @@ namespace UnityEngine
         // The characters typed in the coming frame ('\b' is backspace).
         public static string inputString { get; set; } = string.Empty;
         public static bool multiTouchEnabled { get; set; } = true;
-        public static bool touchSupported { get; set; } = true;
-        public static bool mousePresent { get; set; } = true;
 
         // The touches of the coming frame (cleared after it).
         public static Touch[] touches { get { return (Touch[])ms_touches.Clone(); } set { ms_touches = value ?? new Touch[0]; } }
@@ -38,9 +36,7 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) { return ms_up[button]; }
 
         // Sets an axis value ("Mouse X", "Mouse ScrollWheel" ...) for the coming frame.
-        public static void SetAxis(string axisName, float value) { ms_axes[axisName] = value; }
         public static float GetAxis(string axisName) { return ms_axes.TryGetValue(axisName, out float v) ? v : 0f; }
-        public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
 
         public static void SetKey(KeyCode key, bool pressed)
         {
@@ -48,8 +44,6 @@ namespace UnityEngine
             if (pressed) { ms_keys.Add(key); ms_keysDown.Add(key); } else { ms_keys.Remove(key); ms_keysUp.Add(key); }
         }
         public static bool GetKey(KeyCode key) { return ms_keys.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { return ms_keysDown.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return ms_keysUp.Contains(key); }
 
         internal static void EndFrame()
         {
@@ -77,7 +71,6 @@ namespace UnityEngine
         public Vector2 rawPosition { get; set; }
         public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
     }
 

@@ -13,7 +13,6 @@ namespace UnityEngine
         internal bool m_bDestroyed;
 
         public virtual string name { get { return m_strName; } set { m_strName = value ?? ""; } }
-        public HideFlags hideFlags { get; set; }
 
         public int GetInstanceID() { return m_nID; }
 
@@ -52,18 +51,6 @@ namespace UnityEngine
             if (t != null) { t.position = position; t.rotation = rotation; }
             return o;
         }
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            foreach (GameObject go in GameObject.ms_all)
-            {
-                if (!go.activeInHierarchy) continue;
-                foreach (Component c in go.m_components)
-                {
-                    if (c is T t) return t;
-                }
-            }
-            return null;
-        }
 
         // Runs the destroys asked for until now (the frame loop calls it at the end of each frame).
         internal static void FlushDestroys(bool all)
@@ -101,6 +88,4 @@ namespace UnityEngine
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
     }
 
-    [System.Flags]
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
 }

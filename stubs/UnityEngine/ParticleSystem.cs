@@ -19,8 +19,6 @@ namespace UnityEngine
         public bool loop { get { return m_Looping; } }
         public float time { get { return m_fTime; } }
         public bool isPlaying { get { return m_bPlaying; } }
-        public bool isPaused { get { return m_bPaused; } }
-        public bool isStopped { get { return !m_bPlaying && !IsAlive(false); } }
 
         float EmissionEnd()
         {

@@ -45,9 +45,7 @@ namespace UnityEngine
         {
             return TryGet(key, out string v) && v[0] == 's' ? v.Substring(1) : defaultValue;
         }
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
         public static void Save()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));

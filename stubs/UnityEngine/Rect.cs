@@ -40,10 +40,6 @@ namespace UnityEngine
             return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax;
         }
         public bool Contains(Vector3 p) { return Contains(new Vector2(p.x, p.y)); }
-        public bool Overlaps(Rect o)
-        {
-            return o.xMax > xMin && o.xMin < xMax && o.yMax > yMin && o.yMin < yMax;
-        }
 
         public static bool operator ==(Rect a, Rect b) { return a.Equals(b); }
         public static bool operator !=(Rect a, Rect b) { return !a.Equals(b); }

@@ -69,8 +69,6 @@ namespace UnityEngine
         public Camera worldCamera { get { return m_Camera; } set { m_Camera = value; } }
         public float planeDistance { get { return m_PlaneDistance; } set { m_PlaneDistance = value; } }
         public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
-        public bool overrideSorting { get; set; }
-        public bool isRootCanvas { get { return transform.parent == null || transform.parent.GetComponentInParent<Canvas>() == null; } }
         public float scaleFactor
         {
             get { UI.CanvasScaler s = GetComponent<UI.CanvasScaler>(); return s != null ? s.ComputeScale() : m_ScaleFactor; }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Renderer, MeshRenderer, SpriteRenderer and MaterialPropertyBlock: no drawing; order and materials kept.
+// Stand-in for UnityEngine.Renderer, MeshRenderer and SpriteRenderer: no drawing; order and materials kept.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -10,14 +10,10 @@ namespace UnityEngine
         [SerializeField] string m_SortingLayerName = "Default";
         [SerializeField] bool m_Enabled = true;
         bool m_bInstanced;
-        MaterialPropertyBlock m_block;
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
         public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
         public string sortingLayerName { get { return m_SortingLayerName; } set { m_SortingLayerName = value; } }
-        public Material sharedMaterial { get { return m_Materials.Length > 0 ? m_Materials[0] : null; } set { sharedMaterials = new[] { value }; } }
-        public Material[] sharedMaterials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = value ?? new Material[0]; m_bInstanced = false; } }
         // Like the engine, the first read of material(s) gives this renderer its own copies.
         public Material[] materials
         {
@@ -33,8 +29,6 @@ namespace UnityEngine
             set { m_Materials = value ?? new Material[0]; m_bInstanced = true; }
         }
         public Material material { get { Material[] m = materials; return m.Length > 0 ? m[0] : null; } set { materials = new[] { value }; } }
-        public void SetPropertyBlock(MaterialPropertyBlock block) { m_block = block; }
-        public void GetPropertyBlock(MaterialPropertyBlock block) { if (m_block != null) block.CopyFrom(m_block); }
     }
 
     public class MeshRenderer : Renderer
@@ -47,17 +41,6 @@ namespace UnityEngine
         [SerializeField] Color m_Color = Color.white;
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
         public Color color { get { return m_Color; } set { m_Color = value; } }
-    }
-
-    public class MaterialPropertyBlock
-    {
-        readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
-        public void SetFloat(string name, float value) { m_values[name] = value; }
-        public float GetFloat(string name) { return m_values.TryGetValue(name, out object v) ? (float)v : 0f; }
-        public void SetColor(string name, Color value) { m_values[name] = value; }
-        public void SetTexture(string name, Texture value) { m_values[name] = value; }
-        public void Clear() { m_values.Clear(); }
-        internal void CopyFrom(MaterialPropertyBlock o) { foreach (KeyValuePair<string, object> p in o.m_values) m_values[p.Key] = p.Value; }
     }
 
     public class Rigidbody2D : Component

@@ -7,10 +7,7 @@ namespace UnityEngine
         public static int height { get; set; }
         public static float dpi { get; set; }
         public static bool fullScreen { get; set; }
-        public static int sleepTimeout { get; set; }
         public static ScreenOrientation orientation { get; set; }
-
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
 
         internal static void ResetAll()
         {
@@ -26,9 +23,4 @@ namespace UnityEngine
 
     public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
 
-    public static class SleepTimeout
-    {
-        public const int NeverSleep = -1;
-        public const int SystemSetting = -2;
-    }
 }

@@ -41,7 +41,6 @@ namespace Spine
         public float MixTime { get; set; }
         public float MixDuration { get; set; }
         public float AnimationEnd { get { return Animation != null ? Animation.duration : 0f; } }
-        public bool IsComplete { get { return TrackTime >= AnimationEnd; } }
         public float AnimationTime
         {
             get
@@ -115,8 +114,6 @@ namespace Spine
             m_tracks[trackIndex] = null;
             End?.Invoke(e);
         }
-
-        public void ClearTracks() { for (int i = 0; i < m_tracks.Count; i++) ClearTrack(i); }
 
         // Advances every track by delta seconds (times the scales), raising Event for keys passed and Complete at each clip end.
         public void Update(float delta)

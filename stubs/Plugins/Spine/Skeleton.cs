@@ -16,10 +16,6 @@ namespace Spine
         public float X { get { return x; } set { x = value; } }
         public float Y { get { return y; } set { y = value; } }
         public float Rotation { get { return rotation; } set { rotation = value; } }
-        public float ScaleX { get { return scaleX; } set { scaleX = value; } }
-        public float ScaleY { get { return scaleY; } set { scaleY = value; } }
-        public float WorldX { get { return worldX; } }
-        public float WorldY { get { return worldY; } }
 
         public void SetToSetupPose() { x = data.x; y = data.y; rotation = data.rotation; scaleX = data.scaleX; scaleY = data.scaleY; }
 
@@ -71,9 +67,7 @@ namespace Spine
         }
 
         public SkeletonData Data { get { return data; } }
-        public List<Bone> Bones { get { return bones; } }
         public List<Slot> Slots { get { return slots; } }
-        public Bone RootBone { get { return bones.Count > 0 ? bones[0] : null; } }
         public Skin Skin { get { return skin; } set { SetSkin(value); } }
 
         public Bone FindBone(string boneName)
@@ -82,11 +76,6 @@ namespace Spine
             return null;
         }
         public int FindSlotIndex(string slotName) { return data.FindSlotIndex(slotName); }
-        public Slot FindSlot(string slotName)
-        {
-            int i = FindSlotIndex(slotName);
-            return i >= 0 ? slots[i] : null;
-        }
 
         public void SetSkin(string skinName)
         {

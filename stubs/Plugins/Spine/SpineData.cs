@@ -164,8 +164,6 @@ namespace Spine
 
         public string Name { get { return name; } }
         public Skin DefaultSkin { get { return defaultSkin; } }
-        public List<Animation> Animations { get { return animations; } }
-        public List<Skin> Skins { get { return skins; } }
 
         public Animation FindAnimation(string animationName)
         {

@@ -9,7 +9,6 @@ namespace Spine.Unity
 {
     public class AtlasAsset : ScriptableObject
     {
-        public TextAsset atlasFile;
         public Material[] materials = new Material[0];
     }
 

@@ -24,7 +24,6 @@ namespace UnityEngine.AI
         public float speed { get { return m_Speed; } set { m_Speed = value; } }
         public float stoppingDistance { get { return m_StoppingDistance; } set { m_StoppingDistance = value; } }
         public bool autoBraking { get { return m_AutoBraking; } set { m_AutoBraking = value; } }
-        public bool hasPath { get { return m_bHasPath; } }
         public Vector3 nextPosition { get { return transform.position; } }
         public Vector3 destination
         {

@@ -16,8 +16,6 @@ namespace UnityEngine.Events
 
         protected void Add(Delegate d) { m_listeners.Add(d); }
         protected void Remove(Delegate d) { int i = m_listeners.LastIndexOf(d); if (i >= 0) m_listeners.RemoveAt(i); }
-        public void RemoveAllListeners() { m_listeners.Clear(); }
-        public int GetPersistentEventCount() { return 0; }
         protected Delegate[] Snapshot() { return m_listeners.ToArray(); }
     }
 

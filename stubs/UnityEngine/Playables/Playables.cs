@@ -14,12 +14,8 @@ namespace UnityEngine.Playables
 
     public class PlayableBehaviour
     {
-        public virtual void OnGraphStart(Playable playable) { }
-        public virtual void OnGraphStop(Playable playable) { }
         public virtual void OnBehaviourPlay(Playable playable, FrameData info) { }
         public virtual void OnBehaviourPause(Playable playable, FrameData info) { }
-        public virtual void PrepareFrame(Playable playable, FrameData info) { }
-        public virtual void ProcessFrame(Playable playable, FrameData info, object playerData) { }
     }
 
     public struct PlayableGraph
@@ -27,7 +23,6 @@ namespace UnityEngine.Playables
         internal List<Playable> m_playables;
         public static PlayableGraph Create() { return new PlayableGraph { m_playables = new List<Playable>() }; }
         public bool IsValid() { return m_playables != null; }
-        public int GetPlayableCount() { return m_playables != null ? m_playables.Count : 0; }
         public void Destroy() { m_playables?.Clear(); m_playables = null; }
         internal Playable Add(PlayableBehaviour b, int inputCount)
         {
@@ -47,7 +42,6 @@ namespace UnityEngine.Playables
         public static Playable Create(PlayableGraph graph, int inputCount = 0) { return graph.Add(null, inputCount); }
         public bool IsNull() { return !m_valid; }
         public bool IsValid() { return m_valid; }
-        public int GetInputCount() { return m_inputCount; }
         internal PlayableBehaviour behaviour { get { return m_behaviour; } }
     }
 
@@ -78,11 +72,9 @@ namespace UnityEngine.Playables
         readonly List<KeyValuePair<TimelineClip, Playable>> m_clips = new List<KeyValuePair<TimelineClip, Playable>>();
         readonly HashSet<int> m_active = new HashSet<int>();
 
-        public PlayableAsset playableAsset { get { return m_PlayableAsset; } set { m_PlayableAsset = value; } }
         public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
         public double time { get; set; }
         public PlayState state { get; private set; }
-        public PlayableGraph playableGraph { get { return m_graph; } }
         public double duration
         {
             get

@@ -68,7 +68,6 @@ namespace UnityEngine.Timeline
         [SerializeField] List<TrackAsset> m_Tracks = new List<TrackAsset>();
 
         public IEnumerable<TrackAsset> GetOutputTracks() { return m_Tracks; }
-        public int outputTrackCount { get { return m_Tracks.Count; } }
 
         public T CreateTrack<T>(TrackAsset parent, string name) where T : TrackAsset
         {

@@ -18,11 +18,9 @@ namespace UnityEngine.UI
 
         [SerializeField] Sprite m_Sprite;
         [SerializeField] Type m_Type;
-        [SerializeField] float m_FillAmount = 1f;
 
         public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; SetVerticesDirty(); } }
         public Type type { get { return m_Type; } set { m_Type = value; } }
-        public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); } }
     }
 
     public class Shadow : BaseMeshEffect

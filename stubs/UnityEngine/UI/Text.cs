@@ -25,14 +25,11 @@ namespace UnityEngine.UI
         public virtual Texture mainTexture { get { return null; } }
 
         public virtual void SetVerticesDirty() { }
-        public virtual void SetAllDirty() { SetVerticesDirty(); }
         protected virtual void OnPopulateMesh(VertexHelper vh) { vh.Clear(); }
     }
 
     public abstract partial class MaskableGraphic : Graphic
     {
-        [SerializeField] bool m_Maskable = true;
-        public bool maskable { get { return m_Maskable; } set { m_Maskable = value; } }
     }
 
     public partial class Text : MaskableGraphic, ILayoutElement
@@ -53,7 +50,6 @@ namespace UnityEngine.UI
         public Font font { get { return m_Font; } set { m_Font = value; } }
         public int fontSize { get { return m_FontSize; } set { m_FontSize = value; } }
         public FontStyle fontStyle { get { return m_FontStyle; } set { m_FontStyle = value; } }
-        public bool supportRichText { get { return m_RichText; } set { m_RichText = value; } }
         public TextAnchor alignment { get { return m_Alignment; } set { m_Alignment = value; } }
         public HorizontalWrapMode horizontalOverflow { get { return m_HorizontalOverflow; } set { m_HorizontalOverflow = value; } }
         public VerticalWrapMode verticalOverflow { get { return m_VerticalOverflow; } set { m_VerticalOverflow = value; } }
@@ -97,15 +93,9 @@ namespace UnityEngine.UI
         readonly List<int> m_indices = new List<int>();
 
         public VertexHelper() { }
-        public int currentVertCount { get { return m_verts.Count; } }
-        public int currentIndexCount { get { return m_indices.Count; } }
 
         public void Clear() { m_verts.Clear(); m_indices.Clear(); }
-        public void AddVert(UIVertex v) { m_verts.Add(v); }
         public void AddTriangle(int a, int b, int c) { m_indices.Add(a); m_indices.Add(b); m_indices.Add(c); }
-        public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = m_verts[i]; }
-        public void SetUIVertex(UIVertex vertex, int i) { m_verts[i] = vertex; }
-        public void GetUIVertexStream(List<UIVertex> stream) { stream.Clear(); foreach (int i in m_indices) stream.Add(m_verts[i]); }
 
         // Four corners from a_nStart on, as two triangles.
         public void AddUIVertexQuad(UIVertex[] verts, int a_nStart = 0)

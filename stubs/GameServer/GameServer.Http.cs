@@ -64,7 +64,8 @@ namespace GameServer
             catch (Exception e)
             {
                 Console.WriteLine("GameServer: http: " + e.Message);
-                res.StatusCode = 400;
+                // The reply may be gone already (the server stopped, or its headers were sent).
+                try { res.StatusCode = 400; } catch (Exception) { }
             }
             try { res.Close(); } catch (Exception) { }
         }

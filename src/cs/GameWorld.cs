@@ -141,6 +141,12 @@ namespace cs
                 m_fCameraViewPortX = (1 - m_fCameraViewPortW) / 2;
             }
 
+            // The log modules the code writes to, registered before either world's Initialize.
+            Logger.RegisterModule("net", true, ELogColor.Green);
+            Logger.RegisterModule("common", true, ELogColor.White);
+            Logger.RegisterModule("battleGraph", true, ELogColor.Orange);
+            Logger.RegisterModule("frameSync", true, ELogColor.Yellow);
+            Logger.RegisterModule("battleCheck", true, ELogColor.Red);
             Initialize();
         }
 

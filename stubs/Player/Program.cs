@@ -85,7 +85,8 @@ namespace Player
         }
 
         /// <summary>
-        /// What the game's scripts would do next through their wraps: hand Game:Update to LuaManager and,
+        /// What the game's scripts would do next through their wraps: fill EventID with the game's event ids
+        /// (GameWorld.RegisterGameEvent), hand Game:Update to LuaManager and,
         /// with a battle server, connect to it and start a frame-sync battle driven by Game:OnFrame.
         /// The skill editor's scripts start a local battle driven by SkillEditor:OnFrame.
         /// </summary>
@@ -97,6 +98,7 @@ namespace Player
                 Singleton<D2BattleMain>.Get().StartFrame(false, lua.DoString<LuaFunction>("return SkillEditor.OnFrame"), lua.DoString<LuaTable>("return SkillEditor"));
                 return;
             }
+            GameWorld.Get().RegisterGameEvent(lua.DoString<LuaTable>("return EventID"));
             LuaTable game = lua.DoString<LuaTable>("return Game");
             lua.SetUpdateFunction(game, lua.DoString<LuaFunction>("return Game.Update"));
             if (a_server == null)

@@ -26,15 +26,22 @@ public class StartTests
     [Fact]
     public void StartCommandRunsTheSceneWritesTheLogAndExitsZero()
     {
-        using (TestWorld w = new TestWorld())
+        using (NetWorld net = new NetWorld())
         {
+            TestWorld w = net.world;
+            // A script that fails (exit code 1) unless the start handed the event ids to Lua.
+            File.AppendAllText(Path.Combine(w.folder, "Assets/Media/Engine/Preload/Scripts/InitializeGame.lua.bytes"), "\nfunction Game:Update() assert(EventID.WaitServerGuiClose == 2) end");
             string output;
-            int code = w.RunPlayer(out output, "--frames", "3");
+            int code = w.RunPlayer(out output, "--frames", "10", "--server", "127.0.0.1:" + net.server.tcpPort);
 
             string log = Directory.GetFiles(Application.persistentDataPath, "log_*.txt").Single();
             Assert.Equal(0, code);
-            Assert.Contains("Player: 3 frames", output);
+            Assert.Contains("Player: 10 frames", output);
             Assert.Contains("Player: log in " + log, output);
+            // Every module the code logs to is registered, so the socket's lines reach the log.
+            string text = File.ReadAllText(log);
+            Assert.Contains("【net】socket100:连接成功", text);
+            Assert.DoesNotContain("未注册", text);
             Assert.Null(GameWorld.Get());
             Assert.False(Alive<LuaManager>());
         }

@@ -540,10 +540,16 @@ namespace cs
                 float lineHeight = -1.0f;
                 float remainHeight = tfMaxHeight;
 
+                // Every glyph is fetched first, so that a line can end before the glyph that would
+                // overflow it.
+                foreach (RichTextInfo tInfo in m_richTextInfos)
+                {
+                    tInfo.RequestCharacter();
+                }
+
                 for (int i = 0; i < m_richTextInfos.Count; i++)
                 {
                     var tInfo = m_richTextInfos[i];
-                    tInfo.RequestCharacter();
 
                     tInfo.line = lineIndex;
 
@@ -605,9 +611,8 @@ namespace cs
                     lineWidth += tInfo.width;
 
                     // && binds tighter than ||, so a '\n' always breaks a line whatever the wrap
-                    // mode. Unlike the plain path, the glyph that overflows stays on the line it
-                    // overflowed.
-                    if (textData.horizontalOverflow == HorizontalWrapMode.Wrap && lineWidth > tfMaxWidth || tInfo.character == '\n')
+                    // mode. When wrapping, the glyph that would overflow starts the next line.
+                    if (textData.horizontalOverflow == HorizontalWrapMode.Wrap && i + 1 < m_richTextInfos.Count && lineWidth + textData.wordSpacing + m_richTextInfos[i + 1].width > tfMaxWidth || tInfo.character == '\n')
                     {
                         remainHeight -= lineHeight * textData.lineSpacing;
                         // With Truncate, a line that uses up the space left is dropped (its glyphs

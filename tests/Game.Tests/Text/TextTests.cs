@@ -41,12 +41,13 @@ public class TextTests
             Assert.Equal((Color32)Color.white, mesh.colors32[8]);
             Assert.Equal(new Vector2(20, 30), new Vector2(gen.GetPreferredWidth(), gen.GetPreferredHeight()));
 
-            // 15 wide: c overflows and ends its line, the '\n' makes an empty one, d is third.
+            // 15 wide: c would overflow, so it starts the second line (20 tall), d is third.
             gen.textData.alignment = TextAnchor.UpperLeft;
             gen.GenerateRichTextMesh(Box(15, 100), mesh, 0f);
             Assert.Equal(16, mesh.vertexCount);
+            Assert.Equal(new Vector3(10, -10, 0), mesh.vertices[10]);
             Assert.Equal(new Vector3(0, -30, 0), mesh.vertices[13]);
-            Assert.Equal(new Vector2(20, 40), new Vector2(gen.GetPreferredWidth(), gen.GetPreferredHeight()));
+            Assert.Equal(new Vector2(10, 40), new Vector2(gen.GetPreferredWidth(), gen.GetPreferredHeight()));
         }
     }
 

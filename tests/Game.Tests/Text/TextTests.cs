@@ -22,11 +22,9 @@ public class TextTests
     [Fact]
     public void RichTextGivesStyledQuadsBrokenIntoAlignedLines()
     {
-        using (new TestWorld())
+        using (TestWorld w = new TestWorld())
         {
-            STMColorData red = ScriptableObject.CreateInstance<STMColorData>();
-            red.color = Color.red;
-            Singleton<SuperTextMeshData>.Get().colors["red"] = red;
+            w.WriteMedia("Resources/STMColors/red.asset", "{\"color\":{\"r\":1,\"g\":0,\"b\":0,\"a\":1}}");
             TextGenerator gen = Generator("<c=red>ab</c><s=20>c</s>\nd", TextAnchor.UpperRight);
             Mesh mesh = new Mesh();
 

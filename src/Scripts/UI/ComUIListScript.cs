@@ -29,7 +29,7 @@ namespace Scripts.UI
 
     /// <summary>
     /// A virtualised list over a ScrollRect on the same object: only the elements inside the view
-    /// exist, made from the template and recycled as they leave it.
+    /// exist, made from the template and recycled as they leave it (a dragged one at its end-drag).
     /// </summary>
     public class ComUIListScript : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     {
@@ -59,6 +59,7 @@ namespace Scripts.UI
         private int m_selectedIndex = -1;
         private int m_carouselIndex = -1;
         private bool m_bDragging = false;
+        private ComUIListElementScript m_dragElement;
         private Vector2 m_dragStartPos;
         private bool m_bMoving = false;
         private Vector3 m_moveFrom;
@@ -278,6 +279,7 @@ namespace Scripts.UI
 
         internal void OnElementBeginDrag(ComUIListElementScript a_element, PointerEventData a_data)
         {
+            m_dragElement = a_element;
             m_scrollRect.OnBeginDrag(a_data);
             OnBeginDrag(a_data);
             OnItemBeginDrag?.Invoke(a_element);
@@ -290,6 +292,7 @@ namespace Scripts.UI
 
         internal void OnElementEndDrag(ComUIListElementScript a_element, PointerEventData a_data)
         {
+            m_dragElement = null;
             m_scrollRect.OnEndDrag(a_data);
             OnEndDrag(a_data);
             OnItemEndDrag?.Invoke(a_element);
@@ -421,7 +424,7 @@ namespace Scripts.UI
             List<int> indexes = new List<int>(m_dictVisible.Keys);
             foreach (int index in indexes)
             {
-                if (!_InView(m_listRects[index], scroll, viewSize))
+                if (!_InView(m_listRects[index], scroll, viewSize) && m_dictVisible[index] != m_dragElement)
                 {
                     _Recycle(index);
                 }

@@ -45,10 +45,10 @@ public class GuiScrollViewTests
             kit.Click(Center);
             Assert.Equal(1, list.GetSelectedIndex());
             kit.lua.DoString("log = {}");
-            kit.Drag(Center, Center + new Vector2(0, 150), 30);
-            Assert.Equal("b1,v3:7,v4:7,e1", kit.Log());
+            kit.Drag(Center, Center + new Vector2(0, 260), 26);
+            Assert.Equal("b1,v3:7,v4:7,v5:7,e1", kit.Log());
             Assert.True(kit.lua.DoString<int>("return moved") > 0);
-            Assert.Equal(1f - 140f / 700f, list.verticalNormalizedPosition, 3);
+            Assert.Equal(1f - 250f / 700f, list.verticalNormalizedPosition, 3);
 
             kit.lua.DoString("log = {}");
             list.SetScrollPosition(7);

@@ -512,12 +512,13 @@ namespace cs
             //---------------
             private void _InitElementUI(int a_nTemplateIdx, bool a_bActiveTemplate)
             {
-                //如果当前正在使用的UI，和要保持的UI一致的话，就无须刷新
+                //如果当前正在使用的UI，和要保持的UI一致的话，就无须刷新，只按逻辑索引排好位置
                 if (m_elementUI != null)
                 {
                     // Same template index and same active state: the current instance is kept.
                     if (m_elementUI.TemplateIdx == a_nTemplateIdx && m_elementUI.IsTemplateActive == a_bActiveTemplate)
                     {
+                        m_elementUI.Obj.transform.SetSiblingIndex(m_nLogicIndex);
                         return;
                     }
                     //回收到区中

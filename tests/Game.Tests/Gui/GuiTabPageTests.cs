@@ -56,6 +56,11 @@ public class GuiTabPageTests
             Assert.Equal(2, kit.lua.DoString<int>("return changes"));
 
             kit.lua.DoString("seen = {}");
+            tabs.Setup(3, new[] { 1 });
+            ShowSeen(kit, 0);
+            for (int i = 0; i < 3; i++) Assert.Equal(i, tabs.GetElemenetByIndex(i).transform.GetSiblingIndex());
+
+            kit.lua.DoString("seen = {}");
             tabs.Setup(1, new[] { 0 });
             ShowSeen(kit, 0);
             int shown = 0;

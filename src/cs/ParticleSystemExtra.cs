@@ -3,7 +3,7 @@ using UnityEngine;
 namespace cs
 {
     /// <summary>
-    /// parSystem is null until Start runs, which is why callers check it for null.
+    /// parSystem is taken in Awake, so it is there in the frame the effect is played.
     /// </summary>
     [RequireComponent(typeof(ParticleSystem))]
     public class ParticleSystemExtra : MonoBehaviour
@@ -22,7 +22,7 @@ namespace cs
             }
         }
 
-        private void Start()
+        private void Awake()
         {
             m_particleSystem = GetComponent<ParticleSystem>();
         }

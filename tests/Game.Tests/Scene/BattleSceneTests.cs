@@ -124,7 +124,7 @@ public class BattleSceneTests
             int par = e.PlayPar("Test/Par.prefab", Vector3Int.zero, Vector3Int.one, false, 0);
             int looping = e.PlayPar("Test/Par.prefab", Vector3Int.zero, Vector3Int.one, true, 600);
             Assert.Same(e.objRoot.transform, ((EffectPar)e.GetEffectByGUID(par)).gameObject.transform.parent);
-            w.Frames(1);
+            // Updated in the frame they were played in, as a Lua frame callback does.
             List<int> ended = new List<int>();
             for (int t = 100; t <= 800; t += 100)
             {

@@ -18,7 +18,7 @@ public class D2MainCityEntity : D2Entity
     private Vector3 m_nextPos = Vector3.zero;
 
     /// <summary>
-    /// Set by SetNextPos and cleared after it fires once, so each walk calls back at most one time.
+    /// Set by SetNextPos and cleared as it fires, so each walk calls back at most one time.
     /// </summary>
     private LuaFunction m_walkEndCallback;
 
@@ -190,9 +190,11 @@ public class D2MainCityEntity : D2Entity
             {
                 if (Math.Abs(m_navAgent.destination.z - m_navAgent.nextPosition.z) < 0.05f)
                 {
-                    // Cleared after the call so it does not fire again on later frames.
-                    m_walkEndCallback.Call();
+                    // Cleared before the call so it does not fire again on later frames and a walk
+                    // the callback starts with SetNextPos keeps its own callback.
+                    LuaFunction walkEndCallback = m_walkEndCallback;
                     m_walkEndCallback = null;
+                    walkEndCallback.Call();
                 }
             }
         }

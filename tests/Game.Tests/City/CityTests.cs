@@ -205,17 +205,20 @@ public class CityTests
                 npc:InitGraph()
                 npc:SetEntitySpeed(3)
                 arrived = 0
-                npc:SetNextPos(1.5, 0, 0, function() arrived = arrived + 1 end)
+                npc:SetNextPos(1.5, 0, 0, function()
+                    arrived = arrived + 1
+                    npc:SetNextPos(0, 0, 0, function() arrived = arrived + 10 end)
+                end)
                 function tick() npc:UpdateGraph(33) city:UpdateScene(0.033) end");
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < 40; i++)
             {
                 c.world.Frames(1, City.Dt);
                 c.lua.DoString("tick()");
             }
-            Assert.Equal(1.0, c.lua.DoString<double>("return arrived"));
+            Assert.Equal(11.0, c.lua.DoString<double>("return arrived"));
             Assert.Equal(5.0, c.lua.DoString<double>("return npc.sortingOrder"));
             Transform root = c.lua.DoString<GameObject>("return city.sceneRoot").transform.Find("Hero");
-            Assert.Equal(new Vector3(1.5f, 0f, 0f), root.position);
+            Assert.Equal(Vector3.zero, root.position);
             c.lua.DoString("npc:ClearGraph() city:Destroy()");
         }
     }

@@ -95,6 +95,7 @@ namespace cs
             try
             {
                 m_strAddr = a_addr;
+                m_bDisconnected = false;
                 // Connect blocks until the handshake ends or fails; a failure is logged here and
                 // no reconnect is started.
                 m_client = new WebSocket(m_strAddr);
@@ -161,9 +162,7 @@ namespace cs
         [NoToLua]
         public void Send<T>(T msg)
         {
-            // m_client is null before Connect and after Close, so calling Send then throws instead
-            // of logging.
-            if (m_client.ReadyState == WebSocketState.Open)
+            if (m_client != null && m_client.ReadyState == WebSocketState.Open)
             {
                 byte[] bytedata = CSPacket.Serialize(msg);//序列化
                 string jsonstring = System.Convert.ToBase64String(bytedata);
@@ -178,7 +177,7 @@ namespace cs
         [NoToLua]
         public void Send(object msg)
         {
-            if (m_client.ReadyState == WebSocketState.Open)
+            if (m_client != null && m_client.ReadyState == WebSocketState.Open)
             {
                 byte[] bytedata = CSPacket.Serialize(msg);//序列化
                 string jsonstring = System.Convert.ToBase64String(bytedata);
@@ -192,7 +191,7 @@ namespace cs
 
         public void SendLuaMessage()
         {
-            if (m_client.ReadyState == WebSocketState.Open)
+            if (m_client != null && m_client.ReadyState == WebSocketState.Open)
             {
                 // Sends the bytes in CSNetData.data as they are, so Lua must fill that buffer
                 // before calling.

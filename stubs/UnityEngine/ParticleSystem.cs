@@ -16,7 +16,6 @@ namespace UnityEngine
         bool m_bEmitted;
 
         public float duration { get { return m_Duration; } }
-        public bool loop { get { return m_Looping; } }
         public float time { get { return m_fTime; } }
         public bool isPlaying { get { return m_bPlaying; } }
 

@@ -250,7 +250,7 @@ namespace cs
                         request.SendWebRequest();
                         Logger.LogEx("common", "资源{0} 请求{1}-{2}", a_strURL, fileLength, totalLength - 1);
                         int index = 0;  // 缓存数据偏移量
-                        do
+                        while (!request.isDone)
                         {
                             yield return null;
                             if (request.isNetworkError || request.isHttpError)
@@ -282,7 +282,7 @@ namespace cs
                                     break;
                                 }
                             }
-                        } while (!request.isDone);
+                        }
                     }
                 }
                 else

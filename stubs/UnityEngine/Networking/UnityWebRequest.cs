@@ -1,4 +1,4 @@
-// Stands in for UnityEngine.Networking.UnityWebRequest: real HTTP on 127.0.0.1 and elsewhere, run asynchronously and polled through isDone.
+// Stands in for UnityEngine.Networking.UnityWebRequest: real HTTP on 127.0.0.1 and elsewhere, run asynchronously and polled through isDone; as in the engine, a reply shows only at a frame boundary.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -10,12 +10,24 @@ namespace UnityEngine.Networking
     public class UnityWebRequest : IDisposable
     {
         static readonly HttpClient ms_client = new HttpClient(new SocketsHttpHandler { UseProxy = false }) { Timeout = System.Threading.Timeout.InfiniteTimeSpan };
+        // Replies in since the last frame; the frame loop shows them (isDone, error, data) before the frame's scripts run.
+        static readonly List<Action> ms_replies = new List<Action>();
+
+        static UnityWebRequest()
+        {
+            FrameLoop.onEngineUpdate += () =>
+            {
+                Action[] replies;
+                lock (ms_replies) { replies = ms_replies.ToArray(); ms_replies.Clear(); }
+                foreach (Action a in replies) a();
+            };
+        }
 
         readonly string m_method;
         readonly Dictionary<string, string> m_headers = new Dictionary<string, string>();
         readonly Dictionary<string, string> m_responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         readonly CancellationTokenSource m_cancel = new CancellationTokenSource();
-        volatile bool m_bDone;
+        bool m_bDone;
 
         public UnityWebRequest(string a_url, string a_method)
         {
@@ -56,7 +68,7 @@ namespace UnityEngine.Networking
             m_headers[a_name] = a_value;
         }
 
-        /// <summary>Starts the request and returns at once; isDone turns true when the reply is in.</summary>
+        /// <summary>Starts the request and returns at once; isDone turns true at the first frame after the reply is in.</summary>
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             Task.Run(_Run);
@@ -65,6 +77,7 @@ namespace UnityEngine.Networking
 
         async Task _Run()
         {
+            Action reply;
             try
             {
                 HttpRequestMessage msg = new HttpRequestMessage(new HttpMethod(m_method), url);
@@ -82,27 +95,33 @@ namespace UnityEngine.Networking
                     m_cancel.CancelAfter(timeout * 1000);
                 using (HttpResponseMessage res = await ms_client.SendAsync(msg, m_cancel.Token))
                 {
-                    responseCode = (long)res.StatusCode;
                     foreach (KeyValuePair<string, IEnumerable<string>> h in res.Headers)
                         m_responseHeaders[h.Key] = string.Join(", ", h.Value);
                     foreach (KeyValuePair<string, IEnumerable<string>> h in res.Content.Headers)
                         m_responseHeaders[h.Key] = string.Join(", ", h.Value);
                     byte[] body = await res.Content.ReadAsByteArrayAsync(m_cancel.Token);
-                    if (responseCode >= 400)
+                    long code = (long)res.StatusCode;
+                    string httpError = code >= 400 ? string.Format("HTTP/1.1 {0} {1}", code, res.ReasonPhrase) : null;
+                    reply = () =>
                     {
-                        isHttpError = true;
-                        error = string.Format("HTTP/1.1 {0} {1}", responseCode, res.ReasonPhrase);
-                    }
-                    downloadHandler.data = body;
-                    downloadHandler.isDone = true;
+                        responseCode = code;
+                        isHttpError = httpError != null;
+                        error = httpError;
+                        downloadHandler.data = body;
+                        downloadHandler.isDone = true;
+                    };
                 }
             }
             catch (Exception e)
             {
-                isNetworkError = true;
-                error = m_cancel.IsCancellationRequested ? "Request timeout" : e.Message;
+                string networkError = m_cancel.IsCancellationRequested ? "Request timeout" : e.Message;
+                reply = () =>
+                {
+                    isNetworkError = true;
+                    error = networkError;
+                };
             }
-            m_bDone = true;
+            lock (ms_replies) ms_replies.Add(() => { reply(); m_bDone = true; });
         }
 
         public void Dispose()

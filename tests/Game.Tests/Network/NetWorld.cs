@@ -16,7 +16,7 @@ public sealed class NetWorld : IDisposable
 
     public static int Cmd(string name) { return JsonBase.Load().GetCmdID(name); }
 
-    // Ticks the network services as GameWorld.Tick does until the condition holds; returns the game time passed.
+    // Runs frames, ticking the network services as GameWorld.Tick does in each, until the condition holds; returns the game time passed.
     public float Until(Func<bool> cond, float dt = 0.05f)
     {
         float t = 0;
@@ -33,6 +33,7 @@ public sealed class NetWorld : IDisposable
 
     public static void Tick(float dt)
     {
+        UnityEngine.FrameLoop.RunFrame(dt);
         Singleton<SocketManager>.Get().Tick(dt);
         Singleton<CSHttpServer>.Get().Tick(dt);
         Singleton<CSWebSocket>.Get().Tick(dt);

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using cs;
 using LuaInterface;
@@ -47,6 +49,7 @@ public class AssetUpdateTests
                 // A partial download left by an earlier run: only the rest is asked for (its own bytes are kept).
                 Write(Path.Combine(pdp, "download/media/b.bundle"), "ABCD");
 
+                Logger.RegisterModule("common", true, ELogColor.White);
                 AssetManager assets = Singleton<AssetManager>.Get();
                 AssetDesc setting = assets.LoadAsset("Engine/Common/Setting.asset", typeof(Setting));
                 AssetUpdate update = assets.assetUpdate;
@@ -76,6 +79,9 @@ public class AssetUpdateTests
                 Assert.Equal(2, AssetBundle.LoadFromFile(Path.Combine(pdp, "version.bundle")).LoadAsset<AssetVersionInfo>(AssetVersionInfo.filePath).subVersion);
                 Assert.Equal(EAssetLoadState.Invalid, setting.LoadState);
                 Assert.Equal(2, update.currUpdateVersion);
+                // One range request per file (5): a reply shows between frames, so the loop reads the request it sent.
+                Logger.Clear();
+                Assert.Equal(5, Regex.Matches(File.ReadAllText(Directory.GetFiles(pdp, "log_*.txt").Single()), "请求\\d").Count);
             }
             finally
             {

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Input: touches, mouse and axes set by whoever plays the user, valid for one frame.
+// Stand-in for UnityEngine.Input: touches, mouse and axes set by whoever plays the user, valid for one frame; the first touch moves the mouse position.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -19,8 +19,8 @@ namespace UnityEngine
         public static string inputString { get; set; } = string.Empty;
         public static bool multiTouchEnabled { get; set; } = true;
 
-        // The touches of the coming frame (cleared after it).
-        public static Touch[] touches { get { return (Touch[])ms_touches.Clone(); } set { ms_touches = value ?? new Touch[0]; } }
+        // The touches of the coming frame (cleared after it); the first moves the mouse, as the engine simulates the mouse with touches.
+        public static Touch[] touches { get { return (Touch[])ms_touches.Clone(); } set { ms_touches = value ?? new Touch[0]; if (ms_touches.Length > 0) mousePosition = ms_touches[0].position; } }
         public static int touchCount { get { return ms_touches.Length; } }
         public static Touch GetTouch(int index) { return ms_touches[index]; }
 

@@ -72,7 +72,6 @@ public sealed class CardHand : IDisposable
     public void Touch(TouchPhase phase, float x, float y)
     {
         Input.touches = new[] { new Touch { fingerId = 1, position = new Vector2(x, y), phase = phase } };
-        Input.mousePosition = new Vector3(x, y, 0f);
         Frames(1);
     }
 

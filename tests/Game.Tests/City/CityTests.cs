@@ -43,7 +43,6 @@ public sealed class City : IDisposable
     public void Touch(D2MainScene scene, TouchPhase phase, Vector2 p)
     {
         Input.touches = new[] { new Touch { fingerId = 1, position = p, phase = phase } };
-        Input.mousePosition = p;
         world.Frames(1, Dt);
         scene.UpdateScene(City.Dt);
     }

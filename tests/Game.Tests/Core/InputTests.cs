@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using cs;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class InputTests
@@ -37,6 +38,11 @@ public class InputTests
             Assert.Equal(new[] { "begin100", "move2", "drag150", "end150" }, got);
             Assert.False(Input.multiTouchEnabled);
             Assert.False(input.IsPointOverGUI());
+
+            // A finger on a panel of the GUI (at the screen's centre) is over the GUI.
+            new GameObject("Panel", typeof(RectTransform), typeof(Image)).transform.SetParent(Singleton<GuiManager>.Get().UIRoot.GetComponentInChildren<Canvas>().transform, false);
+            Touch(w, TouchPhase.Began, 384, 683);
+            Assert.True(input.IsPointOverGUI());
         }
     }
 }

@@ -86,17 +86,7 @@ namespace GameServer
                 MemoryStream ms = new MemoryStream();
                 foreach (object m in a_msgs)
                     ms.Write(m_server.Frame(m));
-                byte[] data = ms.ToArray();
-                int half = m_server.splitWrites ? data.Length / 2 : data.Length;
-                lock (this)
-                {
-                    SendBytes(data, 0, half);
-                    if (half < data.Length)
-                    {
-                        Thread.Sleep(100);
-                        SendBytes(data, half, data.Length - half);
-                    }
-                }
+                SendBytes(ms.ToArray(), 0, (int)ms.Length);
             }
 
             /// <summary>Writes raw bytes, e.g. a part of a frame.</summary>

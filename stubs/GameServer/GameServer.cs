@@ -1,6 +1,5 @@
 // Stands in for the game's servers: decodes what clients send (command id -> name -> message type from Cmd.asset) and answers from it.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -27,10 +26,6 @@ namespace GameServer
 
         /// <summary>Answers by message name: (peer or null for HTTP, request) -> reply or null.</summary>
         public readonly Dictionary<string, Func<Peer, object, object>> handlers = new Dictionary<string, Func<Peer, object, object>>();
-        /// <summary>Every message decoded, in arrival order.</summary>
-        public readonly ConcurrentQueue<object> received = new ConcurrentQueue<object>();
-        /// <summary>Writes each TCP push in two halves with a pause, so the client reads one frame in two parts.</summary>
-        public bool splitWrites;
         public int tcpPort { get; private set; }
         public int httpPort { get; private set; }
         public string filesDir;
@@ -56,8 +51,6 @@ namespace GameServer
                 ms_types = types;
             }
             handlers["TokenRefreshReq"] = _OnTokenRefresh;
-            handlers["LoginReq"] = (p, m) => new Logic.LoginRsp { Code = 0, userId = "u_" + ((Logic.LoginReq)m).pritaTec?.Account };
-            handlers["GameServerInfoGetReq"] = _OnServerInfo;
             _AddBattle();
         }
 
@@ -121,7 +114,6 @@ namespace GameServer
                 return null;
             }
             object msg = Serializer.NonGeneric.Deserialize(type, new MemoryStream(a_body));
-            received.Enqueue(msg);
             Console.WriteLine("GameServer: received {0} ({1} bytes)", a_name, a_body.Length);
             Func<Peer, object, object> handler;
             return handlers.TryGetValue(a_name, out handler) ? handler(a_peer, msg) : Reply(msg);
@@ -170,15 +162,6 @@ namespace GameServer
             Logic.TokenRefreshRsp rsp = new Logic.TokenRefreshRsp { Code = 0, accessToken = Guid.NewGuid().ToString("N"), refreshToken = Guid.NewGuid().ToString("N") };
             lock (m_tokens)
                 m_tokens.Add(rsp.accessToken);
-            return rsp;
-        }
-
-        /// <summary>Lists this stand-in as the battle server (type 100) and its files as the resource URL.</summary>
-        object _OnServerInfo(Peer a_peer, object a_req)
-        {
-            Logic.GameServerInfoGetRsp rsp = (Logic.GameServerInfoGetRsp)Reply(a_req);
-            rsp.Servers.Add(new Logic.Server { serverType = 100, Ip = "127.0.0.1", Port = tcpPort.ToString() });
-            rsp.resourceURL = string.Format("http://127.0.0.1:{0}/", httpPort);
             return rsp;
         }
 

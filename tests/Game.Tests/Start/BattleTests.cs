@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using cs;
 using LuaInterface;
@@ -103,7 +104,7 @@ public class BattleTests
             Until(w, () => battle.GetCurrentFrame() > resumed + 2);
             log = Log().Split(';');
             Assert.Equal(Enumerable.Range(1, log.Length).Select(i => i + ":"), log.Select(f => f.Substring(0, f.IndexOf(':') + 1)));
-            Assert.Equal(1, net.server.received.OfType<SendFrameDataReq>().Count(r => r.uniqueKey == "b1" && r.frameCmdData.Param3 == 6));
+            Assert.Single(Regex.Matches(Log(), "2,1,4,5,6"));
 
             battle.StopFrame();
             Assert.Equal(FrameSyncManager.EState.Invalid, battle.GetBattleState());

@@ -1,13 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 namespace cs
 {
     /// <summary>
     /// Writes log lines to daily files under persistentDataPath. A file is closed and a new one
-    /// started once it reaches 2048 KB.
+    /// started once it reaches 2048 KB. The methods that open, write or close the file run one at a
+    /// time, as socket threads log too.
     /// </summary>
     public class Logger
     {
@@ -76,6 +78,7 @@ namespace cs
         /// <summary>
         /// Called before every write, but the file is opened only while no writer is held.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Init()
         {
             if (ms_sw == null)
@@ -125,6 +128,7 @@ namespace cs
         /// <summary>
         /// Any later log call reopens a file through Init, which also repeats the old-day cleanup.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Clear()
         {
             if (ms_sw != null)
@@ -201,6 +205,7 @@ namespace cs
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void LogEx(string a_strModuleName, string a_str, params object[] a_params)
         {
             Init();
@@ -233,6 +238,7 @@ namespace cs
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Log(string a_str, params object[] a_params)
         {
             Init();
@@ -254,6 +260,7 @@ namespace cs
         /// <summary>
         /// Warnings and errors ignore the module switches and are always written.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Warning(string a_str, params object[] a_params)
         {
             Init();
@@ -268,6 +275,7 @@ namespace cs
             _TryCreateNewLogFile();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Error(string a_str, params object[] a_params)
         {
             Init();
@@ -282,6 +290,7 @@ namespace cs
             _TryCreateNewLogFile();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void LogToFile(string a_str, params object[] a_params)
         {
             Init();

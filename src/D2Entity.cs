@@ -196,6 +196,16 @@ public class D2Entity : IEffectHolder
         m_effectHolder.ClearEffects();
         _ClearAttachments();
 
+        if (m_arrSpriteObj != null)
+        {
+            for (int i = 0; i < m_arrSpriteObj.Count; i++)
+            {
+                Singleton<AssetManager>.Get().DestroyObject(m_arrSpriteObj[i]);
+            }
+            m_arrSpriteObj.Clear();
+            m_dynamicSkin = null;
+        }
+
         Singleton<AssetManager>.Get().DestroyObject(m_assetEntity);
 
         m_assetEntity = null;
@@ -857,9 +867,13 @@ public class D2Entity : IEffectHolder
 
         _OptimizeSkin();
 
-        // The sprite asset is released right after the repack, which has already copied its pixels
-        // into the runtime atlas.
-        Singleton<AssetManager>.Get().DestroyObject(spriteObj);
+        // The sprite asset is kept while the dynamic skin may still reference it, since later
+        // repacks read its pixels again; it is released in ClearGraph.
+        if (m_arrSpriteObj == null)
+        {
+            m_arrSpriteObj = new List<AssetObj>();
+        }
+        m_arrSpriteObj.Add(spriteObj);
 
     }
 
@@ -928,6 +942,8 @@ public class D2Entity : IEffectHolder
 
         // Repacks into one texture of at most 1024 with 2 pixels of padding; runtimeMaterial and
         // runtimeAtlas receive the new results on each call.
+        Material oldRuntimeMaterial = runtimeMaterial;
+        Texture2D oldRuntimeAtlas = runtimeAtlas;
         Spine.Skin repacked = m_collectedSkin.GetRepackedSkin("Repacked skin", m_sourceMaterial, out runtimeMaterial, out runtimeAtlas, 1024, 2, TextureFormat.RGBA32, false);
 
 
@@ -936,6 +952,15 @@ public class D2Entity : IEffectHolder
         m_skeletonAnimation.Skeleton.SetSkin(repacked);
 
         _RefreshSkeletonAttachments();
+
+        if (oldRuntimeMaterial != null && oldRuntimeMaterial != runtimeMaterial)
+        {
+            GameObject.Destroy(oldRuntimeMaterial);
+        }
+        if (oldRuntimeAtlas != null && oldRuntimeAtlas != runtimeAtlas)
+        {
+            GameObject.Destroy(oldRuntimeAtlas);
+        }
 
     }
 
@@ -1079,6 +1104,7 @@ public class D2Entity : IEffectHolder
     // 换皮肤（Spine相关功能）
     protected Spine.Skin m_currentSkin = null;
     protected Spine.Skin m_dynamicSkin = null;
+    protected List<AssetObj> m_arrSpriteObj = null;
     protected Spine.Skin m_collectedSkin = null;
     protected Material m_sourceMaterial = null;
     

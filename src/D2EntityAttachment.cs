@@ -149,13 +149,23 @@ public class D2EntityAttachment : IEffectHolder
 
             if ((attachTypeMask & (int)EffectAttachType.Rotation) != 0)
             {
-                objRoot.transform.localRotation = Quaternion.Euler(0, 0, m_bone.rotation);
+                objRoot.transform.localRotation = Quaternion.Euler(0, 0, _GetSkeletonRotation());
             }
 
             if ((attachTypeMask & (int)EffectAttachType.Translate) != 0)
             {
-                objRoot.transform.localPosition = new Vector3(m_bone.x, m_bone.y, 0);
+                objRoot.transform.localPosition = new Vector3(m_bone.worldX, m_bone.worldY, 0);
             }
         }
+    }
+
+    private float _GetSkeletonRotation()
+    {
+        float rotation = 0;
+        for (Bone bone = m_bone; bone != null; bone = bone.parent)
+        {
+            rotation += bone.rotation;
+        }
+        return rotation;
     }
 }

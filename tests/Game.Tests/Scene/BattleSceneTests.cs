@@ -88,6 +88,8 @@ public class BattleSceneTests
             Assert.Same(hand, e.GetAttachment("hand", (int)EffectAttachType.Translate));
             Assert.Null(e.GetAttachment("tail", 1));
             Assert.Equal(0.5f, hand.objRoot.transform.localPosition.x, 4);
+            // The hand's parent bone stands 1 above the root.
+            Assert.Equal(1.2f, hand.objRoot.transform.localPosition.y, 4);
 
             int done = 0;
             List<string> events = new List<string>();

@@ -30,9 +30,10 @@ public class D2Object
     public static D2Object GetObjectRef(Handle handle)
     {
         D2ObjectStub stub = ms_handleManager.GetReference(handle);
+        D2Object obj = stub != null ? stub.obj : null;
         // Returns null both for a stale handle and for an object that has been destroyed but not
         // yet collected.
-        if (stub != null && !stub.obj.isDestroied) { return stub.obj; }
+        if (obj != null && !obj.isDestroied) { return obj; }
         return null;
     }
 
@@ -57,5 +58,11 @@ public class D2Object
 
 internal class D2ObjectStub
 {
-    public D2Object obj;
+    private System.WeakReference m_obj;
+
+    public D2Object obj
+    {
+        get { return m_obj != null ? m_obj.Target as D2Object : null; }
+        set { m_obj = value != null ? new System.WeakReference(value) : null; }
+    }
 }

@@ -70,7 +70,8 @@ namespace cs
 			}
 
 			// 播放的一样
-			if (m_currBGM != null && m_currBGM.asset.path == a_strPath)
+			if (m_currBGM != null && m_currBGM.asset.path == a_strPath
+				&& (m_currBGM.state == EAudioState.FadeIn || m_currBGM.state == EAudioState.Playing))
 			{
 				return;
 			}
@@ -141,7 +142,7 @@ namespace cs
 				var audio = objAudio.GetComponent<AudioSource>();
 				audio.loop = a_bLoop;
 				audio.volume = a_fVolume;
-				audio.PlayOneShot(audio.clip);
+				audio.Play();
 
 				int nID = _GetValidID();
 				var objAudioObj = m_objPool.Get();
@@ -277,6 +278,17 @@ namespace cs
                 AssetManager.Get().DestroyObject(audioObj.asset);
 			}
 			m_dictPlayingAudios.Clear();
+
+			if (m_currBGM != null)
+			{
+				AssetManager.Get().DestroyObject(m_currBGM.asset);
+				m_currBGM = null;
+			}
+			if (m_newBGM != null)
+			{
+				AssetManager.Get().DestroyObject(m_newBGM.asset);
+				m_newBGM = null;
+			}
 			m_objPool.Clear();
 		}
         protected override void _Initialize()

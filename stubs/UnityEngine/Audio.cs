@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.AudioClip and AudioSource: no sound; clips have a length and sources play for that long.
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -27,7 +26,6 @@ namespace UnityEngine
         [SerializeField] bool m_loop;
         [SerializeField] bool m_playOnAwake = true;
         float m_fStart = -1f;
-        readonly List<float> m_oneShotEnds = new List<float>();
 
         public AudioClip clip { get { return m_clip; } set { m_clip = value; } }
         public float volume { get { return m_volume; } set { m_volume = Mathf.Clamp01(value); } }
@@ -37,27 +35,20 @@ namespace UnityEngine
 
         float Length(AudioClip c) { return c != null ? c.length / Mathf.Max(0.01f, Mathf.Abs(m_pitch)) : 0f; }
 
-        // Playing while the clip (or a one-shot) has not reached its end, or forever when looping.
+        // Playing while the clip has not reached its end, or forever when looping.
         public bool isPlaying
         {
             get
             {
                 if (!isActiveAndEnabled) return false;
-                if (m_fStart >= 0f && m_clip != null && (m_loop || Time.time - m_fStart < Length(m_clip))) return true;
-                m_oneShotEnds.RemoveAll(e => e <= Time.time);
-                return m_oneShotEnds.Count > 0;
+                return m_fStart >= 0f && m_clip != null && (m_loop || Time.time - m_fStart < Length(m_clip));
             }
         }
 
         public void Play() { m_fStart = Time.time; }
         public void Play(ulong delay) { Play(); }
-        public void Stop() { m_fStart = -1f; m_oneShotEnds.Clear(); }
+        public void Stop() { m_fStart = -1f; }
         public void Pause() { m_fStart = -1f; }
-        public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
-        public void PlayOneShot(AudioClip clip, float volumeScale)
-        {
-            if (clip != null) m_oneShotEnds.Add(Time.time + Length(clip));
-        }
 
         internal override void OnEnableChanged(bool on)
         {

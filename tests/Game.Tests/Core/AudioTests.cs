@@ -49,6 +49,12 @@ public class AudioTests
             Assert.True(second.isPlaying);
             Assert.InRange(second.volume, 0.01f, 0.5f);
 
+            // The same track asked for again while it fades out plays once the fade is over.
+            audio.StopBGM();
+            audio.PlayBGM("Test/Audio/bgm2.prefab");
+            Frames(w, 30);
+            Assert.True(root.GetComponentInChildren<AudioSource>().isPlaying);
+
             int id = audio.PlayAudio("Test/Audio/hit.prefab");
             int other = audio.PlayAudio("Test/Audio/hit.prefab");
             Assert.Equal(new[] { 1, 2 }, new[] { id, other });
@@ -57,6 +63,10 @@ public class AudioTests
             Assert.Equal(1, audio.PlayAudio("Test/Audio/hit.prefab"));
             Frames(w, 12);
             Assert.Equal(1, audio.PlayAudio("Test/Audio/hit.prefab"));
+            Assert.Equal(2, audio.PlayAudio("Test/Audio/hit.prefab", true));
+            Frames(w, 12);
+            // Only the looping sound still holds its id.
+            Assert.Equal(new[] { 1, 3 }, new[] { audio.PlayAudio("Test/Audio/hit.prefab"), audio.PlayAudio("Test/Audio/hit.prefab") });
         }
     }
 }

@@ -107,22 +107,38 @@ namespace cs
                     } else if (hc.req.downloadHandler.isDone)
                     {
                         // The body is read as base64 text because _Send also posts base64; a body
-                        // that is not base64 throws here and stops this Tick.
+                        // that is not base64 is reported through the failure callbacks.
                         string t = hc.req.downloadHandler.text;
-                        byte[] resdata = Convert.FromBase64String(t);
+                        byte[] resdata = null;
+                        try
+                        {
+                            resdata = Convert.FromBase64String(t);
+                        }
+                        catch (FormatException e)
+                        {
+                            Logger.Error("发送消息：{0} 响应解析错误----->{1}", hc.req.url, e.Message);
+                            if (hc.onFailed != null)
+                            {
+                                hc.onFailed(e.Message);
+                            }
+                            if (hc.OnLuaFailed != null)
+                            {
+                                hc.OnLuaFailed.Call<string>(e.Message);
+                            }
+                        }
                         hc.resData = resdata;
                         // The request is disposed and cleared before the callbacks run, so a
                         // callback cannot reach it through hc.req; the Lua callback gets hc and
                         // reads resData.
                         hc.req.Dispose();
                         hc.req = null;
-                        if (hc.onSuccess != null)
+                        if (resdata != null && hc.onSuccess != null)
                         {
 
                             hc.onSuccess(resdata);
                         }
 
-                        if (hc.OnLuaSuccess != null)
+                        if (resdata != null && hc.OnLuaSuccess != null)
                         {
 
                             hc.OnLuaSuccess.Call<HttpListener>(hc);
@@ -276,7 +292,7 @@ namespace cs
             // The payload goes out as base64 text labelled as JSON; the server must decode base64
             // to get the protobuf bytes back.
             string jsonstring = Convert.ToBase64String(a_data);
-            UnityWebRequest req = UnityWebRequest.Post(url, jsonstring);
+            UnityWebRequest req = new UnityWebRequest(url, UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(System.Text.Encoding.UTF8.GetBytes(jsonstring)));
             req.uploadHandler.contentType = "application/json";
 
             // 0 means no timeout in UnityWebRequest, which is the default of every Post overload.

@@ -75,8 +75,6 @@ namespace GameServer
         {
             string name = a_req.Url.AbsolutePath.Trim('/').Replace('/', '_');
             string text = new StreamReader(a_req.InputStream, Encoding.UTF8).ReadToEnd();
-            if (text.Contains('%'))
-                text = WebUtility.UrlDecode(text);
             if (!_Authorized(a_req.Headers["Authorization"]))
             {
                 a_res.StatusCode = 401;

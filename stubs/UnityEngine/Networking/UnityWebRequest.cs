@@ -35,6 +35,14 @@ namespace UnityEngine.Networking
             m_method = a_method;
         }
 
+        public UnityWebRequest(string a_url, string a_method, DownloadHandler a_downloadHandler, UploadHandler a_uploadHandler) : this(a_url, a_method)
+        {
+            downloadHandler = a_downloadHandler;
+            uploadHandler = a_uploadHandler;
+        }
+
+        public const string kHttpVerbPOST = "POST";
+
         public string url { get; set; }
         /// <summary>Seconds; 0 waits for ever.</summary>
         public int timeout { get; set; }
@@ -54,13 +62,6 @@ namespace UnityEngine.Networking
         {
             string v;
             return m_bDone && m_responseHeaders.TryGetValue(a_name, out v) ? v : null;
-        }
-
-        public static UnityWebRequest Post(string a_url, string a_postData)
-        {
-            UnityWebRequest req = new UnityWebRequest(a_url, "POST");
-            req.uploadHandler = new UploadHandler { data = System.Text.Encoding.UTF8.GetBytes(a_postData), contentType = "application/x-www-form-urlencoded" };
-            return req;
         }
 
         public void SetRequestHeader(string a_name, string a_value)
@@ -143,11 +144,20 @@ namespace UnityEngine.Networking
         public string contentType;
     }
 
+    public class UploadHandlerRaw : UploadHandler
+    {
+        public UploadHandlerRaw(byte[] a_data) { data = a_data; }
+    }
+
     public class DownloadHandler
     {
         public bool isDone;
         public byte[] data;
 
         public string text { get { return data == null ? null : System.Text.Encoding.UTF8.GetString(data); } }
+    }
+
+    public class DownloadHandlerBuffer : DownloadHandler
+    {
     }
 }

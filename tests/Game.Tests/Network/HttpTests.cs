@@ -20,12 +20,13 @@ public class HttpTests
             Logic.TokenRefreshRsp token = CSPacket.Deserialize<Logic.TokenRefreshRsp>(reply, 0, reply.Length);
             Assert.Equal(32, token.accessToken.Length);
 
-            // The server takes only the tokens it issued, so the header is what it read; it returns the role name sent.
+            // The server takes only the tokens it issued, so the header is what it read; it returns the role name sent,
+            // whose base64 holds '+' and '/'.
             http.accessToken = token.accessToken;
             reply = null;
-            http.AddListener(http.Post("LoginDataGetReq", "127.0.0.1", port, new Logic.LoginDataGetReq { Cmd = NetWorld.Cmd("LoginDataGetReq"), roleName = "r" }), b => reply = b, e => fails.Add(e));
-            n.Until(() => reply != null);
-            Assert.Equal("r", CSPacket.Deserialize<Logic.LoginDataGetRsp>(reply, 0, reply.Length).roleName);
+            http.AddListener(http.Post("LoginDataGetReq", "127.0.0.1", port, new Logic.LoginDataGetReq { Cmd = NetWorld.Cmd("LoginDataGetReq"), roleName = "r~~~~~~??????" }), b => reply = b, e => fails.Add(e));
+            n.Until(() => reply != null || fails.Count > 0);
+            Assert.Equal("r~~~~~~??????", CSPacket.Deserialize<Logic.LoginDataGetRsp>(reply, 0, reply.Length).roleName);
 
             http.accessToken = "forged";
             http.AddListener(http.Post("LogoutReq", "127.0.0.1", port, new Logic.LogoutReq()), b => reply = null, e => fails.Add(e));

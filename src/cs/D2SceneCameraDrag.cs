@@ -112,8 +112,8 @@ public class D2SceneCameraDrag
     //平滑移动摄像机
     public void SetCameraTargetPos(UnityEngine.Vector3 a_pos)
     {
-        // Measured from where the camera is now, then added to the current target and clamped.
-        AddTargetPosOffset(a_pos - camera.transform.localPosition );
+        // Measured from the current target, then added to it and clamped.
+        AddTargetPosOffset(a_pos - m_vec3TargetPos );
     }
 
     public void AddTargetPosOffset(UnityEngine.Vector3 a_vec3Offset)

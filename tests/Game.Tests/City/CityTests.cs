@@ -100,6 +100,13 @@ public class CityTests
             Assert.True((cam.transform.position - new Vector3(2f, 10f, -1f)).magnitude < 0.02f);
             Assert.Equal("shophall", c.lua.DoString<string>("return taps"));
 
+            // A target set while the camera still eases toward the last one is where it stops.
+            scene.cameraController.SetCameraTargetPos(new Vector3(0f, 10f, 0f));
+            c.Touch(scene, TouchPhase.Stationary, Vector2.zero);
+            scene.cameraController.SetCameraTargetPos(new Vector3(-1f, 10f, 0f));
+            for (int i = 0; i < 20; i++) c.Touch(scene, TouchPhase.Stationary, Vector2.zero);
+            Assert.True((cam.transform.position - new Vector3(-1f, 10f, 0f)).magnitude < 0.02f);
+
             // Lua gives UpdateScene seconds: a 0.5 s effect ends after 0.5 s.
             int fx = scene.PlaySpine("Test/Fx.prefab", "attack", Vector3Int.zero, Vector3Int.one, false, 0);
             scene.UpdateScene(0.3f);

@@ -214,6 +214,10 @@ namespace cs
                     for (int i = 0; i < handlers.Count; ++i)
                     {
                         LuaFunction func = handlers[i].func;
+                        if (func == null)
+                        {
+                            continue;
+                        }
                         func.BeginPCall();
                         // Self is pushed first so method-style functions get it as their first
                         // argument. A null self means a plain function call.

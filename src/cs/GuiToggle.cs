@@ -89,6 +89,7 @@ namespace cs
         }
         public override void Clear()
         {
+            OnClick = null;
             base.Clear();
         }
 

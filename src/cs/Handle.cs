@@ -60,12 +60,16 @@ namespace cs
         /// </summary>
         public static bool operator == (Handle a_left, Handle a_right)
         {
+            if(ReferenceEquals(a_left, a_right))
+                return true;
+            if(ReferenceEquals(a_left, null) || ReferenceEquals(a_right, null))
+                return false;
             return a_left.m_data.m_uHandle == a_right.m_data.m_uHandle;
         }
 
         public static bool operator != (Handle a_left, Handle a_right)
         {
-            return a_left.m_data.m_uHandle != a_right.m_data.m_uHandle;
+            return !(a_left == a_right);
         }
 
         public override bool Equals(object a_obj)

@@ -40,7 +40,7 @@ namespace cs
             int key = (int)idx;
 
             // A stale or foreign handle leaves the slot untouched, but its data is still returned.
-            if (idx < m_UserDatas.Count && m_MagicNumbers[key] == handle.GetMagic())
+            if (idx < m_UserDatas.Count && handle.GetMagic() != 0 && m_MagicNumbers[key] == handle.GetMagic())
             {
                 m_MagicNumbers[key] = 0;
                 m_FreeSlots.Push(idx);

@@ -357,7 +357,7 @@ namespace cs
             if (!a_bWithSuffix)
             {
                 int nIndex = a_strPath.LastIndexOf('.');
-                if (nIndex >= 0 && nIndex < a_strPath.Length)
+                if (nIndex >= nStart && nIndex < a_strPath.Length)
                 {
                     nEnd = nIndex;
                 }

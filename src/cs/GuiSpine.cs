@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Debugger;
 using Spine;
@@ -29,6 +30,7 @@ namespace cs
 
         //动态皮肤
         protected Spine.Skin m_dynamicSkin;
+        protected List<AssetObj> m_arrSpriteObj = new List<AssetObj>();
 
         //收集的皮肤
         protected Spine.Skin m_collectedSkin;
@@ -172,8 +174,9 @@ namespace cs
             m_dynamicSkin.AddAttachment(slotIndex, a_strAttachmentName, startingAttachment);
             _OptimizeSkin();
 
-            //释放资源
-            Singleton<AssetManager>.Get().DestroyObject(spriteAsset);
+            // The sprite is kept while the dynamic skin refers to it, since later repacks read it
+            // again; it is released with the dynamic skin.
+            m_arrSpriteObj.Add(spriteAsset);
         }
 
         public void RemoveAttachment(string a_strSlotName, string a_strAttachmentName)
@@ -220,6 +223,7 @@ namespace cs
             {
                 // Dynamic swaps made for an earlier skeleton are dropped when a new one loads.
                 SkinUtilities.Clear(m_dynamicSkin);
+                _ReleaseSprites();
             }
         }
 
@@ -246,7 +250,9 @@ namespace cs
             }
 
             // Repacks into a single 1024-pixel atlas with 2 pixels of padding, writing
-            // runtimeMaterial and runtimeAtlas.
+            // runtimeMaterial and runtimeAtlas; the previous ones are destroyed once replaced.
+            Material oldRuntimeMaterial = runtimeMaterial;
+            Texture2D oldRuntimeAtlas = runtimeAtlas;
             Spine.Skin repackedSkin = AtlasUtilities.GetRepackedSkin(m_collectedSkin, "Repacked skin", m_sourceMaterial, out runtimeMaterial, out runtimeAtlas, 1024, 2, TextureFormat.RGBA32, false);
             // The collected skin is emptied once it has been used, so the next repack starts from
             // nothing.
@@ -254,6 +260,24 @@ namespace cs
 
             m_skeletonAnimation.Skeleton.SetSkin(repackedSkin);
             _RefreshSkeletonAttachments();
+
+            if (oldRuntimeMaterial != null && oldRuntimeMaterial != runtimeMaterial)
+            {
+                GameObject.Destroy(oldRuntimeMaterial);
+            }
+            if (oldRuntimeAtlas != null && oldRuntimeAtlas != runtimeAtlas)
+            {
+                GameObject.Destroy(oldRuntimeAtlas);
+            }
+        }
+
+        protected void _ReleaseSprites()
+        {
+            for (int i = 0; i < m_arrSpriteObj.Count; i++)
+            {
+                Singleton<AssetManager>.Get().DestroyObject(m_arrSpriteObj[i]);
+            }
+            m_arrSpriteObj.Clear();
         }
 
         //刷新皮肤
@@ -279,6 +303,7 @@ namespace cs
                 m_objSpine = null;
                 m_skeletonAnimation = null;
             }
+            _ReleaseSprites();
             base.Clear();
         }
 

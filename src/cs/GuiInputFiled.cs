@@ -57,6 +57,7 @@ namespace cs
 
         public override void Clear()
         {
+            onValueChanged = null;
             base.Clear();
         }
 

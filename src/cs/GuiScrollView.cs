@@ -228,6 +228,12 @@ namespace cs
 
         override public void Clear()
         {
+            RemoveListener();
+            RemoveSelectListener();
+            SetItemBeginDragCallback(null);
+            SetItemEndDragCallback(null);
+            RemoveOnValueChanged();
+            onCarousel = null;
             base.Clear();
         }
 

@@ -139,6 +139,7 @@ namespace cs
 
         override public void Clear()
         {
+            OnValueChange = null;
             base.Clear();
             m_slider = null;
         }

@@ -72,6 +72,8 @@ namespace cs
         }
         public override void Clear()
         {
+            SetElementVisibleCallback(null);
+            SetElementSelectChangedCallback(null);
             base.Clear();
         }
 

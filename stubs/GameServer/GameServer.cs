@@ -54,7 +54,7 @@ namespace GameServer
             _AddBattle();
         }
 
-        /// <summary>The battle server's handlers (issue 6) join here.</summary>
+        /// <summary>The battle server's handlers join here.</summary>
         partial void _AddBattle();
 
         /// <summary>Ports 0 are replaced by free ones; the WebSocket endpoint and the files share the HTTP port.</summary>

@@ -193,7 +193,7 @@ public class D2FrameSyncManager : FrameSyncManager
         // event carries the error code.
         if (resMsg.Code != 0)
         {
-            Singleton<EventSystem>.Get().SendEventImmediate(8, resMsg.Code);
+            Singleton<EventSystem>.Get().SendEventImmediate((int)ED2EventID.FrameSyncLostFramesReceived, resMsg.Code);
             return;
         }
         List<Frame> list = ListPool<Frame>.Get();
@@ -242,7 +242,7 @@ public class D2FrameSyncManager : FrameSyncManager
         m_state = EState.Update;
 
         // Sends the same event as the failure path, carrying code 0 on success.
-        Singleton<EventSystem>.Get().SendEventImmediate(8, resMsg.Code);
+        Singleton<EventSystem>.Get().SendEventImmediate((int)ED2EventID.FrameSyncLostFramesReceived, resMsg.Code);
     }
 
     protected override void _ReceiveFrames(List<Frame> a_frames)

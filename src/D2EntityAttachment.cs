@@ -91,49 +91,49 @@ public class D2EntityAttachment : IEffectHolder
 
     public int PlaySpine(string a_strPath, string a_strAnimName, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHodler).PlaySpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHodler.PlaySpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public int PlayPar(string a_strPath, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHodler).PlayPar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHodler.PlayPar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public int PlayScenePar(string a_strPath, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHodler).PlayScenePar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHodler.PlayScenePar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public int PlaySceneSpine(string a_strPath, string a_strAnimName, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHodler).PlaySceneSpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHodler.PlaySceneSpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public void StopEffect(int a_nGUID)
     {
-        ((IEffectHolder)m_effectHodler).StopEffect(a_nGUID);
+        m_effectHodler.StopEffect(a_nGUID);
     }
 
     public EffectBase GetEffectByGUID(int a_nGUID)
     {
-        return ((IEffectHolder)m_effectHodler).GetEffectByGUID(a_nGUID);
+        return m_effectHodler.GetEffectByGUID(a_nGUID);
     }
 
     public bool IsEffectFinished(int a_nGUID)
     {
-        return ((IEffectHolder)m_effectHodler).IsEffectFinished(a_nGUID);
+        return m_effectHodler.IsEffectFinished(a_nGUID);
     }
 
     [NoToLua]
     public void UpdateEffects(int a_timeElapsed)
     {
-        ((IEffectHolder)m_effectHodler).UpdateEffects(a_timeElapsed);
+        m_effectHodler.UpdateEffects(a_timeElapsed);
     }
 
     [NoToLua]
     public void ClearEffects()
     {
-        ((IEffectHolder)m_effectHodler).ClearEffects();
+        m_effectHodler.ClearEffects();
     }
     #endregion
 

@@ -283,56 +283,56 @@ public class D2MainScene : D2SceneBace
     //播放SpineEffect
     public int PlaySpine(string a_strPath, string a_strAnimName, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlaySpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlaySpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     /// 播放ParticleEffect
     public int PlayPar(string a_strPath, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlayPar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlayPar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
     //播放ParticleEffect
     public int PlayScenePar(string a_strPath, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlayScenePar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlayScenePar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     //播放spineEffect
     public int PlaySceneSpine(string a_strPath, string a_strAnimName, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlaySceneSpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlaySceneSpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     //停止播放特效
     public void StopEffect(int a_nGUID)
     {
-        ((IEffectHolder)m_effectHolder).StopEffect(a_nGUID);
+        m_effectHolder.StopEffect(a_nGUID);
     }
 
     //每帧更新与特效相关的逻辑
     [NoToLuaAttribute]
     public void UpdateEffects(int a_timeElapsed)
     {
-        ((IEffectHolder)m_effectHolder).UpdateEffects(a_timeElapsed);
+        m_effectHolder.UpdateEffects(a_timeElapsed);
     }
 
     //清空特效
     [NoToLuaAttribute]
     public void ClearEffects()
     {
-        ((IEffectHolder)m_effectHolder).ClearEffects();
+        m_effectHolder.ClearEffects();
     }
 
     //获得特效
     public EffectBase GetEffectByGUID(int a_nGUID)
     {
-        return ((IEffectHolder)m_effectHolder).GetEffectByGUID(a_nGUID);
+        return m_effectHolder.GetEffectByGUID(a_nGUID);
     }
 
     //是否播放完成
     public bool IsEffectFinished(int a_nGUID)
     {
-        return ((IEffectHolder)m_effectHolder).IsEffectFinished(a_nGUID);
+        return m_effectHolder.IsEffectFinished(a_nGUID);
     }
     #endregion
 }

@@ -122,7 +122,7 @@ public class D2Scene : D2SceneBace, IEffectHolder
             {
                 //视口位置调整：这个需要在上面计算的基础上，按照原始分辨力（1366x768）的比例调整
                 //计算当前分辨率
-                float curScreenPercent = (float)phoneData.height / (float)phoneData.width;
+                float curScreenPercent = (float)phoneData.height / phoneData.width;
 
                 // Linear fit on height/width; for example a ratio of 0.5 gives size 2.69 and
                 // viewport y 0.615.
@@ -212,49 +212,49 @@ public class D2Scene : D2SceneBace, IEffectHolder
 
     public int PlaySpine(string a_strPath, string a_strAnimName, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlaySpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlaySpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public int PlayPar(string a_strPath, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlayPar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlayPar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public int PlayScenePar(string a_strPath, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlayScenePar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlayScenePar(a_strPath, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public int PlaySceneSpine(string a_strPath, string a_strAnimName, Vector3Int a_pos, Vector3Int a_scale, bool a_bLoop, int a_nLoopDuration)
     {
-        return ((IEffectHolder)m_effectHolder).PlaySceneSpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
+        return m_effectHolder.PlaySceneSpine(a_strPath, a_strAnimName, a_pos, a_scale, a_bLoop, a_nLoopDuration);
     }
 
     public void StopEffect(int a_nGUID)
     {
-        ((IEffectHolder)m_effectHolder).StopEffect(a_nGUID);
+        m_effectHolder.StopEffect(a_nGUID);
     }
 
     [NoToLua]
     public void UpdateEffects(int a_timeElapsed)
     {
-        ((IEffectHolder)m_effectHolder).UpdateEffects(a_timeElapsed);
+        m_effectHolder.UpdateEffects(a_timeElapsed);
     }
 
     [NoToLua]
     public void ClearEffects()
     {
-        ((IEffectHolder)m_effectHolder).ClearEffects();
+        m_effectHolder.ClearEffects();
     }
 
     public EffectBase GetEffectByGUID(int a_nGUID)
     {
-        return ((IEffectHolder)m_effectHolder).GetEffectByGUID(a_nGUID);
+        return m_effectHolder.GetEffectByGUID(a_nGUID);
     }
 
     public bool IsEffectFinished(int a_nGUID)
     {
-        return ((IEffectHolder)m_effectHolder).IsEffectFinished(a_nGUID);
+        return m_effectHolder.IsEffectFinished(a_nGUID);
     }
 
     #endregion

@@ -485,8 +485,7 @@ public class D2Entity : IEffectHolder
     public Vector3Int GetBonePos(string str_nameBone)
     {
         Vector3Int vec3Pos = new Vector3Int(0, 0, 0);
-        var skeletonAnimation = m_skeletonAnimation;
-        var currentBone = skeletonAnimation.Skeleton.FindBone(str_nameBone);
+        var currentBone = m_skeletonAnimation.Skeleton.FindBone(str_nameBone);
         if (currentBone != null)
         {
             // Bone local coordinates times 100 gives the integer units used elsewhere; for example

@@ -38,8 +38,8 @@ namespace cs
                     if (m_onValueChanged != null)
                     {
                         m_onValueChanged.BeginPCall();
-                        m_onValueChanged.Push((double)item.x);
-                        m_onValueChanged.Push((double)item.y);
+                        m_onValueChanged.Push(item.x);
+                        m_onValueChanged.Push(item.y);
                         m_onValueChanged.PCall();
                         m_onValueChanged.EndPCall();
                     }

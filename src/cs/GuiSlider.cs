@@ -122,7 +122,7 @@ namespace cs
                             if (m_onValueChange != null)
                             {
                                 m_onValueChange.BeginPCall();
-                                m_onValueChange.Push( (double)value );
+                                m_onValueChange.Push( value );
                                 m_onValueChange.PCall();
                                 m_onValueChange.EndPCall();
                             }

@@ -68,7 +68,7 @@ namespace cs
 		{
 			try
 			{
-				return (R1)m_luaState.Invoke<T1,T2,R1>(a_funcName, a_arg1, a_arg2);
+				return m_luaState.Invoke<T1,T2,R1>(a_funcName, a_arg1, a_arg2);
 			}
 			catch (Exception e)
 			{

@@ -18,7 +18,7 @@ namespace cs
             {
                 GameObject obj = new GameObject(typeof(T).Name);
                 DontDestroyOnLoad(obj);
-                ms_singleton = obj.AddComponent<T>() as T;
+                ms_singleton = obj.AddComponent<T>();
                 ms_singleton._Initialize();
             }
             return ms_singleton;

@@ -263,7 +263,7 @@ namespace cs
 
 		void _OnSendComplete(object sender, SocketAsyncEventArgs e) 
 		{
-			if ((int)e.SocketError == 995)  
+			if (e.SocketError == SocketError.OperationAborted)  
 			{
 				Logger.LogEx("net", "有错误{0}", e.SocketError);
 			}
@@ -292,9 +292,9 @@ namespace cs
         private DynamicBuffer m_tempBytes = new DynamicBuffer();
 		void _OnReceiveComplete(object sender, SocketAsyncEventArgs e) 
 		{
-			// Error code 995 is only logged. Unlike other errors it does not raise the disconnect
-			// flag.
-			if ((int)e.SocketError == 995)  
+			// OperationAborted (error code 995) is only logged. Unlike other errors it does not raise
+			// the disconnect flag.
+			if (e.SocketError == SocketError.OperationAborted)  
 			{
 				Logger.LogEx("net", "有错误{0}", e.SocketError);
 			}

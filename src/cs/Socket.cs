@@ -271,8 +271,7 @@ namespace cs
 			{
 				if (e.SocketError == SocketError.Success) 
 				{  
-					byte[] tData = e.Buffer;
-					string str = Convert.ToBase64String(tData,e.Offset,e.Count);
+					string str = Convert.ToBase64String(e.Buffer,e.Offset,e.Count);
 					Logger.LogEx("net", "socket成功发送:{0}", str);
 				}
 				else

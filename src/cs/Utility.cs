@@ -547,8 +547,7 @@ namespace cs
                     String convertStr = string.Empty;
                     for (int j = 0; j < bytes.Length; ++j)
                     {
-                        string strTemp = bytes[j].ToString("x");
-                        convertStr += strTemp;
+                        convertStr += bytes[j].ToString("x");
                     }
                     strList.Add(convertStr);
                 }
@@ -557,8 +556,7 @@ namespace cs
                 {
                     for (int i = 0; i < strList.Count; ++i)
                     {
-                        string strTemp = string.Format(a_strFormat, strList[i]);
-                        strLabel += strTemp;
+                        strLabel += string.Format(a_strFormat, strList[i]);
                     }
                 }
                 else
@@ -819,8 +817,7 @@ namespace cs
         {
             try
             {
-                AndroidJavaClass cls = new AndroidJavaClass(a_strClassName);
-                return cls;
+                return new AndroidJavaClass(a_strClassName);
             }
             catch (Exception ex)
             {

@@ -263,7 +263,7 @@ namespace cs
 
 		void _OnSendComplete(object sender, SocketAsyncEventArgs e) 
 		{
-			if ((int)e.SocketError == 995)  
+			if (e.SocketError == SocketError.OperationAborted)  
 			{
 				Logger.LogEx("net", "有错误{0}", e.SocketError);
 			}
@@ -271,8 +271,7 @@ namespace cs
 			{
 				if (e.SocketError == SocketError.Success) 
 				{  
-					byte[] tData = e.Buffer;
-					string str = Convert.ToBase64String(tData,e.Offset,e.Count);
+					string str = Convert.ToBase64String(e.Buffer,e.Offset,e.Count);
 					Logger.LogEx("net", "socket成功发送:{0}", str);
 				}
 				else
@@ -292,9 +291,9 @@ namespace cs
         private DynamicBuffer m_tempBytes = new DynamicBuffer();
 		void _OnReceiveComplete(object sender, SocketAsyncEventArgs e) 
 		{
-			// Error code 995 is only logged. Unlike other errors it does not raise the disconnect
-			// flag.
-			if ((int)e.SocketError == 995)  
+			// OperationAborted (error code 995) is only logged. Unlike other errors it does not raise
+			// the disconnect flag.
+			if (e.SocketError == SocketError.OperationAborted)  
 			{
 				Logger.LogEx("net", "有错误{0}", e.SocketError);
 			}

@@ -14,7 +14,7 @@ namespace LuaInterface
         public static void Push(IntPtr L, UnityEngine.Object o)
         {
             // A destroyed object compares equal to null and reaches Lua as nil.
-            PushVar(L, o == null ? null : (object)o);
+            PushVar(L, o == null ? null : o);
         }
 
         public static Vector3 ToVector3(IntPtr L, int pos)

@@ -94,7 +94,6 @@ namespace Spine
                 e.MixDuration = Data.GetMix(from.Animation, animation);
                 if (e.MixDuration > 0f) e.mixingFrom = from;
             }
-            from = null;
             m_tracks[trackIndex] = e;
             Start?.Invoke(e);
             return e;

@@ -35,7 +35,7 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return ms_down[button]; }
         public static bool GetMouseButtonUp(int button) { return ms_up[button]; }
 
-        // Sets an axis value ("Mouse X", "Mouse ScrollWheel" ...) for the coming frame.
+        // The frame's value of an axis ("Mouse X", "Mouse ScrollWheel" ...): nothing sets axes here, so it is 0.
         public static float GetAxis(string axisName) { return ms_axes.TryGetValue(axisName, out float v) ? v : 0f; }
 
         public static void SetKey(KeyCode key, bool pressed)

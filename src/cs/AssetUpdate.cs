@@ -412,11 +412,11 @@ namespace cs
 
         AssetBundle _GetCurrentVersionBundle()
         {
-            string a_strCachePath = _GetCachePath(AssetVersionInfo.bundlePath);
-            AssetBundle bundle = AssetBundle.LoadFromFile(a_strCachePath);
+            string strCachePath = _GetCachePath(AssetVersionInfo.bundlePath);
+            AssetBundle bundle = AssetBundle.LoadFromFile(strCachePath);
             if (bundle == null)
             {
-                Logger.LogEx("common", "缓存的版本Bundle不存在 {0}", a_strCachePath);
+                Logger.LogEx("common", "缓存的版本Bundle不存在 {0}", strCachePath);
                 string strInstalledVersionBundlePath = Path.Combine(Application.streamingAssetsPath, AssetVersionInfo.bundlePath);
                 AssetBundle streamBundle = AssetBundle.LoadFromFile(strInstalledVersionBundlePath);
                 if (streamBundle == null)
@@ -425,7 +425,7 @@ namespace cs
                 }
                 return streamBundle;
             }
-            Logger.LogEx("common", "缓存的版本Bundle存在 {0}", a_strCachePath);
+            Logger.LogEx("common", "缓存的版本Bundle存在 {0}", strCachePath);
             return bundle;
         }
     }

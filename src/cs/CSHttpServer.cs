@@ -291,8 +291,8 @@ namespace cs
         {
             // The payload goes out as base64 text labelled as JSON; the server must decode base64
             // to get the protobuf bytes back.
-            string jsonstring = Convert.ToBase64String(a_data);
-            UnityWebRequest req = new UnityWebRequest(url, UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(System.Text.Encoding.UTF8.GetBytes(jsonstring)));
+            string base64String = Convert.ToBase64String(a_data);
+            UnityWebRequest req = new UnityWebRequest(url, UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(System.Text.Encoding.UTF8.GetBytes(base64String)));
             req.uploadHandler.contentType = "application/json";
 
             // 0 means no timeout in UnityWebRequest, which is the default of every Post overload.

@@ -165,8 +165,8 @@ namespace cs
             if (m_client != null && m_client.ReadyState == WebSocketState.Open)
             {
                 byte[] bytedata = CSPacket.Serialize(msg);//序列化
-                string jsonstring = System.Convert.ToBase64String(bytedata);
-                m_client.Send(jsonstring);
+                string base64String = System.Convert.ToBase64String(bytedata);
+                m_client.Send(base64String);
             }
             else
             {
@@ -180,8 +180,8 @@ namespace cs
             if (m_client != null && m_client.ReadyState == WebSocketState.Open)
             {
                 byte[] bytedata = CSPacket.Serialize(msg);//序列化
-                string jsonstring = System.Convert.ToBase64String(bytedata);
-                m_client.Send(jsonstring);
+                string base64String = System.Convert.ToBase64String(bytedata);
+                m_client.Send(base64String);
             }
             else
             {
@@ -195,8 +195,8 @@ namespace cs
             {
                 // Sends the bytes in CSNetData.data as they are, so Lua must fill that buffer
                 // before calling.
-                string jsonstring = System.Convert.ToBase64String(CSNetData.data);
-                m_client.Send(jsonstring);
+                string base64String = System.Convert.ToBase64String(CSNetData.data);
+                m_client.Send(base64String);
             }
             else
             {
@@ -374,9 +374,9 @@ namespace cs
             // passed on as ack.data.
             if (m_client.ReadyState == WebSocketState.Open)
             {            
-                string myString = System.Text.Encoding.Default.GetString(e.RawData);
+                string base64String = System.Text.Encoding.Default.GetString(e.RawData);
 
-                byte[] reqdata = System.Convert.FromBase64String(myString);
+                byte[] reqdata = System.Convert.FromBase64String(base64String);
 
                 // Only the Logic.Cmd header is decoded here, to get the command id used for
                 // routing.

@@ -145,33 +145,33 @@ namespace cs
         /// <summary>
         /// Reads a static field. The string names the field, not a method.
         /// </summary>
-        public static int GetStaticInt(this AndroidJavaClass a_obj, string methodName)
+        public static int GetStaticInt(this AndroidJavaClass a_obj, string fieldName)
         {
-            return a_obj.GetStatic<int>(methodName);
+            return a_obj.GetStatic<int>(fieldName);
         }
-        public static float GetStaticFloat(this AndroidJavaClass a_obj, string methodName)
+        public static float GetStaticFloat(this AndroidJavaClass a_obj, string fieldName)
         {
-            return a_obj.GetStatic<float>(methodName);
+            return a_obj.GetStatic<float>(fieldName);
         }
-        public static string GetStaticString(this AndroidJavaClass a_obj, string methodName)
+        public static string GetStaticString(this AndroidJavaClass a_obj, string fieldName)
         {
-            return a_obj.GetStatic<string>(methodName);
+            return a_obj.GetStatic<string>(fieldName);
         }
 
         /// <summary>
         /// Writes a static field, which must have the matching Java type.
         /// </summary>
-        public static void SetStaticInt(this AndroidJavaClass a_obj, string methodName, int a_nValue)
+        public static void SetStaticInt(this AndroidJavaClass a_obj, string fieldName, int a_nValue)
         {
-            a_obj.SetStatic<int>(methodName, a_nValue);
+            a_obj.SetStatic<int>(fieldName, a_nValue);
         }
-        public static void SetStaticFloat(this AndroidJavaClass a_obj, string methodName, float a_fValue)
+        public static void SetStaticFloat(this AndroidJavaClass a_obj, string fieldName, float a_fValue)
         {
-            a_obj.SetStatic<float>(methodName, a_fValue);
+            a_obj.SetStatic<float>(fieldName, a_fValue);
         }
-        public static void SetStaticString(this AndroidJavaClass a_obj, string methodName, string a_strValue)
+        public static void SetStaticString(this AndroidJavaClass a_obj, string fieldName, string a_strValue)
         {
-            a_obj.SetStatic<string>(methodName, a_strValue);
+            a_obj.SetStatic<string>(fieldName, a_strValue);
         }
     }
 

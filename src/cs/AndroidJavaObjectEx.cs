@@ -241,76 +241,76 @@ namespace cs
         }
 
         /// <summary>
-        /// Despite the parameter name, Get and Set read and write Java fields, not methods. The
+        /// Get and Set read and write Java fields, not methods. The
         /// field type must match the generic type.
         /// </summary>
-        public static int GetInt(this AndroidJavaObject a_obj, string methodName)
+        public static int GetInt(this AndroidJavaObject a_obj, string fieldName)
         {
-            return a_obj.Get<int>(methodName);
+            return a_obj.Get<int>(fieldName);
         }
 
-        public static float GetFloat(this AndroidJavaObject a_obj, string methodName)
+        public static float GetFloat(this AndroidJavaObject a_obj, string fieldName)
         {
-            return a_obj.Get<float>(methodName);
+            return a_obj.Get<float>(fieldName);
         }
 
-        public static string GetString(this AndroidJavaObject a_obj, string methodName)
+        public static string GetString(this AndroidJavaObject a_obj, string fieldName)
         {
-            return a_obj.Get<string>(methodName);
+            return a_obj.Get<string>(fieldName);
         }
 
         /// <summary>
         /// Reads a static field on the class of a_obj.
         /// </summary>
-        public static int GetStaticInt(this AndroidJavaObject a_obj, string methodName)
+        public static int GetStaticInt(this AndroidJavaObject a_obj, string fieldName)
         {
-            return a_obj.GetStatic<int>(methodName);
+            return a_obj.GetStatic<int>(fieldName);
         }
 
-        public static float GetStaticFloat(this AndroidJavaObject a_obj, string methodName)
+        public static float GetStaticFloat(this AndroidJavaObject a_obj, string fieldName)
         {
-            return a_obj.GetStatic<float>(methodName);
+            return a_obj.GetStatic<float>(fieldName);
         }
 
-        public static string GetStaticString(this AndroidJavaObject a_obj, string methodName)
+        public static string GetStaticString(this AndroidJavaObject a_obj, string fieldName)
         {
-            return a_obj.GetStatic<string>(methodName);
+            return a_obj.GetStatic<string>(fieldName);
         }
 
         /// <summary>
         /// Writes a Java field. The value is converted to the Java int type.
         /// </summary>
-        public static void SetInt(this AndroidJavaObject a_obj, string methodName, int a_nValue)
+        public static void SetInt(this AndroidJavaObject a_obj, string fieldName, int a_nValue)
         {
-            a_obj.Set<int>(methodName, a_nValue);
+            a_obj.Set<int>(fieldName, a_nValue);
         }
 
-        public static void SetFloat(this AndroidJavaObject a_obj, string methodName, float a_fValue)
+        public static void SetFloat(this AndroidJavaObject a_obj, string fieldName, float a_fValue)
         {
-            a_obj.Set<float>(methodName, a_fValue);
+            a_obj.Set<float>(fieldName, a_fValue);
         }
 
-        public static void SetString(this AndroidJavaObject a_obj, string methodName, string a_strValue)
+        public static void SetString(this AndroidJavaObject a_obj, string fieldName, string a_strValue)
         {
-            a_obj.Set<string>(methodName, a_strValue);
+            a_obj.Set<string>(fieldName, a_strValue);
         }
 
         /// <summary>
         /// Writes a static field, so the change is seen by every instance of that class.
         /// </summary>
-        public static void SetStaticInt(this AndroidJavaObject a_obj, string methodName, int a_nValue)
+        public static void SetStaticInt(this AndroidJavaObject a_obj, string fieldName, int a_nValue)
         {
-            a_obj.SetStatic<int>(methodName, a_nValue);
+            a_obj.SetStatic<int>(fieldName, a_nValue);
         }
 
-        public static void SetStaticFloat(this AndroidJavaObject a_obj, string methodName, float a_fValue)
+        public static void SetStaticFloat(this AndroidJavaObject a_obj, string fieldName, float a_fValue)
         {
-            a_obj.SetStatic<float>(methodName, a_fValue);
+            a_obj.SetStatic<float>(fieldName, a_fValue);
         }
 
-        public static void SetStaticString(this AndroidJavaObject a_obj, string methodName, string a_strValue)
+        public static void SetStaticString(this AndroidJavaObject a_obj, string fieldName, string a_strValue)
         {
-            a_obj.SetStatic<string>(methodName, a_strValue);
+            a_obj.SetStatic<string>(fieldName, a_strValue);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace cs
         private bool m_isMove;
         private bool m_isBegin;
 
-        private float m_tan;
+        private float m_angle;
 
         private float m_powXY;
 
@@ -333,11 +333,11 @@ namespace cs
         /// <returns> 卡牌的状态 换牌/放牌/无效 </returns>
         public ECardStatus JudgeCardState()
         {
-            // These values are cached in m_tan and m_powXY. ChangeCardToUp reuses them without
+            // These values are cached in m_angle and m_powXY. ChangeCardToUp reuses them without
             // recomputing, so this method must run first in a drag end.
             float x = Mathf.Abs(m_beinDragPos.x - m_endDragPos.x);
             float y = Mathf.Abs(m_beinDragPos.y - m_endDragPos.y);
-            m_tan = Mathf.Atan2(y, x);
+            m_angle = Mathf.Atan2(y, x);
             m_powXY = x * x + y * y;
             if (m_cardStatus != ECardStatus.INVALID)
             {
@@ -346,11 +346,11 @@ namespace cs
                 // about 122.5 px. For example, a drag of (x 30, y 150) gives atan2(150,30) ≈ 1.37
                 // rad and a squared length of 23400, so it counts. A finger moving down the screen
                 // gives a begin y greater than the end y, which means swap.
-                if (m_beinDragPos.y > m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
+                if (m_beinDragPos.y > m_endDragPos.y && m_angle > 0.5f && m_powXY > 15000)
                 {
                     return ECardStatus.CHANGE;
                 }
-                else if (m_beinDragPos.y < m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
+                else if (m_beinDragPos.y < m_endDragPos.y && m_angle > 0.5f && m_powXY > 15000)
                 {
                     return ECardStatus.RELEASE;
                 }
@@ -359,7 +359,7 @@ namespace cs
             {
                 // An invalid card can still be swapped by a downward swipe, but it can never be
                 // played, so RELEASE is not checked here.
-                if (m_beinDragPos.y > m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
+                if (m_beinDragPos.y > m_endDragPos.y && m_angle > 0.5f && m_powXY > 15000)
                 {
                     return ECardStatus.CHANGE;
                 }
@@ -381,7 +381,7 @@ namespace cs
 
                 // Both checks run in turn. They are exclusive because of the y comparison, so at
                 // most one overrides BOUND.
-                if (m_beinDragPos.y > m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
+                if (m_beinDragPos.y > m_endDragPos.y && m_angle > 0.5f && m_powXY > 15000)
                 {
                     m_cardStatus = ECardStatus.CHANGE;
                     // Swap: the card keeps at least 5 units/s downward and speeds up by 2*|v| per
@@ -391,7 +391,7 @@ namespace cs
                     // zeroes the x of m_distance anyway.
                     constA.y = -2 * Mathf.Abs(currSpeed.y);
                 }
-                if (m_beinDragPos.y < m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
+                if (m_beinDragPos.y < m_endDragPos.y && m_angle > 0.5f && m_powXY > 15000)
                 {
                     m_cardStatus = ECardStatus.RELEASE;
                     // Play: the upward speed is clamped to 200..450 so a weak or a violent flick
@@ -404,7 +404,7 @@ namespace cs
             }
             else
             {
-                if (m_beinDragPos.y > m_endDragPos.y && m_tan > 0.5f && m_powXY > 15000)
+                if (m_beinDragPos.y > m_endDragPos.y && m_angle > 0.5f && m_powXY > 15000)
                 {
                     m_cardStatus = ECardStatus.CHANGE;
                     currSpeed.y = Mathf.Min(currSpeed.y, -5f);

@@ -438,9 +438,9 @@ namespace cs
         /// </summary>
         float CalculateOffset( int a_offset )
         {
-            int idx = a_offset < 0 ? -1 : 1;
+            int sign = a_offset < 0 ? -1 : 1;
             float offset = MoveOffset - 0.5f * a_offset * a_offset;
-            return idx * offset;
+            return sign * offset;
         }
 
         void StepTimer()

@@ -18,13 +18,13 @@ namespace cs
         /// </summary>
         private static void RebuildForFont(Font f)
         {
-            HashSet<IFontUpdateHandler> arrTs;
-            m_Tracked.TryGetValue(f, out arrTs);
-            if (arrTs != null)
+            HashSet<IFontUpdateHandler> arrHandlers;
+            m_Tracked.TryGetValue(f, out arrHandlers);
+            if (arrHandlers != null)
             {
                 // Handlers must not track or untrack this font from FontTextureChanged. That would
                 // change the set during enumeration and throw.
-                foreach (IFontUpdateHandler handler in arrTs)
+                foreach (IFontUpdateHandler handler in arrHandlers)
                 {
                     if (handler != null)
                     {
@@ -36,11 +36,11 @@ namespace cs
         /// <summary>
         /// 监听文本对象的字体是否发生变化，如果变化则会触发FontTextureChanged方法
         /// </summary>
-        /// <param name="t"></param>
-        public static void TrackText(Font a_font, IFontUpdateHandler t)
+        /// <param name="a_handler"></param>
+        public static void TrackText(Font a_font, IFontUpdateHandler a_handler)
         {
             //容错
-            if (t == null || a_font == null)
+            if (a_handler == null || a_font == null)
             {
                 return;
             }
@@ -63,19 +63,19 @@ namespace cs
                 m_Tracked.Add(a_font, arrHandlers);
             }
             //寻找指定对象
-            if (!arrHandlers.Contains(t))
+            if (!arrHandlers.Contains(a_handler))
             {
-                arrHandlers.Add(t);
+                arrHandlers.Add(a_handler);
             }
         }
 
-        public static void TrackText(List<Font> a_arrFonts, IFontUpdateHandler t)
+        public static void TrackText(List<Font> a_arrFonts, IFontUpdateHandler a_handler)
         {
-            if(a_arrFonts != null && a_arrFonts.Count > 0 && t != null)
+            if(a_arrFonts != null && a_arrFonts.Count > 0 && a_handler != null)
             {
                 for(int i = 0; i < a_arrFonts.Count; i++)
                 {
-                    TrackText(a_arrFonts[i], t);
+                    TrackText(a_arrFonts[i], a_handler);
                 }
             }
         }
@@ -83,21 +83,21 @@ namespace cs
         /// <summary>
         /// 取消监听文本对象的字体是否发生变化
         /// </summary>
-        /// <param name="t"></param>
-        public static void UntrackText(Font a_font, IFontUpdateHandler t)
+        /// <param name="a_handler"></param>
+        public static void UntrackText(Font a_font, IFontUpdateHandler a_handler)
         {
             //容错
-            if (a_font == null || t == null)
+            if (a_font == null || a_handler == null)
             {
                 return;
             }
-            HashSet<IFontUpdateHandler> arrTs;
-            m_Tracked.TryGetValue(a_font, out arrTs);
-            if (arrTs != null)
+            HashSet<IFontUpdateHandler> arrHandlers;
+            m_Tracked.TryGetValue(a_font, out arrHandlers);
+            if (arrHandlers != null)
             {
-                arrTs.Remove(t);
+                arrHandlers.Remove(a_handler);
                 //如果已经空了，那就将指定字体移除掉
-                if (arrTs.Count == 0)
+                if (arrHandlers.Count == 0)
                 {
                     // Empty sets are removed so the count below can reach zero.
                     m_Tracked.Remove(a_font);
@@ -113,13 +113,13 @@ namespace cs
             }
         }
 
-        public static void UntrackText(List<Font> a_arrFonts, IFontUpdateHandler t)
+        public static void UntrackText(List<Font> a_arrFonts, IFontUpdateHandler a_handler)
         {
-            if (a_arrFonts != null && a_arrFonts.Count > 0 && t != null)
+            if (a_arrFonts != null && a_arrFonts.Count > 0 && a_handler != null)
             {
                 for (int i = 0; i < a_arrFonts.Count; i++)
                 {
-                    UntrackText(a_arrFonts[i], t);
+                    UntrackText(a_arrFonts[i], a_handler);
                 }
             }
         }

@@ -700,7 +700,7 @@ namespace cs
 
                     float absY = Mathf.Abs(m_distance.y);//向上偏移值
 
-                    float posY = (float)this.root.position.y;
+                    float posY = this.root.position.y;
 
 
                     // A release keeps sliding while a frame moves it more than 5 units. A swap
@@ -797,8 +797,8 @@ namespace cs
                 return;
             }
 
-            float y = (float)this.root.position.y;
-            float x = (float)this.root.position.x;
+            float y = this.root.position.y;
+            float x = this.root.position.x;
             // The card is clamped to between m_left and m_right on x and to a top of 65 on y. The
             // z part is always set to 0.
             if (this.root.position.x <= m_left)

@@ -137,7 +137,7 @@ namespace cs
                 //强制设置游戏分辨率
                 int adjustHeight = Screen.height;
                 int adjustWidth = adjustHeight * 768 / 1366;
-                m_fCameraViewPortW = (float)(adjustWidth) / (float)(Screen.width);
+                m_fCameraViewPortW = (float)(adjustWidth) / Screen.width;
                 m_fCameraViewPortX = (1 - m_fCameraViewPortW) / 2;
             }
 

@@ -299,8 +299,7 @@ namespace cs
         string _GetDownloadURL(string a_strAssetName, int a_nMainVersion, int a_nSubVersion)
         {
             string platformName = Utility.GetPlatformName();
-            string strURL = $"{ m_strBaseUpdateURL}/{platformName}/{a_nMainVersion}.{a_nSubVersion}/{a_strAssetName}";
-            return strURL;
+            return $"{ m_strBaseUpdateURL}/{platformName}/{a_nMainVersion}.{a_nSubVersion}/{a_strAssetName}";
         }
 
         string _GetDownloadPath(string a_strAssetName)
@@ -314,9 +313,7 @@ namespace cs
 
         string _GetCachePath(string a_strAssetName)
         {
-            string strPath = null;
-            strPath = Application.persistentDataPath;
-            return Path.Combine(strPath, a_strAssetName);
+            return Path.Combine(Application.persistentDataPath, a_strAssetName);
         }
 
         bool _IsPathInFolder(string a_strPath, string a_strFolder)

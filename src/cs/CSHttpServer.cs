@@ -41,8 +41,7 @@ namespace cs
 
             // A null msg serializes to null, and _Send then base64-encodes it before sending.
             byte[] bytedata = CSPacket.Serialize(msg);//序列化
-            UnityWebRequest httpReq = _Send(bytedata, a_timeout);
-            return httpReq;
+            return _Send(bytedata, a_timeout);
         }
 
         /// <summary>
@@ -62,8 +61,7 @@ namespace cs
                 url = string.Format("http://{2}:{0}/{1}", a_port, msgName, a_addr);
             }
 
-            UnityWebRequest httpReq = _Send(msg, a_timeout);
-            return httpReq;
+            return _Send(msg, a_timeout);
         }
 
 
@@ -74,8 +72,7 @@ namespace cs
         {
             url = a_url;
 
-            UnityWebRequest httpReq = _Send(msg, a_timeout);
-            return httpReq;
+            return _Send(msg, a_timeout);
         }
 
         //主循环

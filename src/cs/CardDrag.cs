@@ -826,14 +826,12 @@ namespace cs
         {
             // The bounds come from the UI corner x positions scaled by -0.5 with a 10.7 margin.
             // They are computed once in Start, so later changes to the corners are not picked up.
-            float x = (float)(-0.5 * GuiManager.Get().UICorners[2].x - 10.7);
-            return x;
+            return (float)(-0.5 * GuiManager.Get().UICorners[2].x - 10.7);
         }
 
         private float _Right()
         {
-            float x = (float)(-0.5 * GuiManager.Get().UICorners[0].x + 10.7);
-            return x;
+            return (float)(-0.5 * GuiManager.Get().UICorners[0].x + 10.7);
         }
     }
 }

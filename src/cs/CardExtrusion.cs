@@ -393,8 +393,6 @@ namespace cs
             for ( int i = 0; i < m_listSlot.Count; i++ )
             {
 
-                CardDrag tempDrag = m_listSlot[i].dragComponent;
-
                 m_listSlot[i].dragComponent.SetCurSiblingToLast(i);
 
                 // Slots are reassigned by list order, so the remaining cards slide left into the

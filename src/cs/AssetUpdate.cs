@@ -299,8 +299,7 @@ namespace cs
         string _GetDownloadURL(string a_strAssetName, int a_nMainVersion, int a_nSubVersion)
         {
             string platformName = Utility.GetPlatformName();
-            string strURL = $"{ m_strBaseUpdateURL}/{platformName}/{a_nMainVersion}.{a_nSubVersion}/{a_strAssetName}";
-            return strURL;
+            return $"{ m_strBaseUpdateURL}/{platformName}/{a_nMainVersion}.{a_nSubVersion}/{a_strAssetName}";
         }
 
         string _GetDownloadPath(string a_strAssetName)
@@ -314,9 +313,7 @@ namespace cs
 
         string _GetCachePath(string a_strAssetName)
         {
-            string strPath = null;
-            strPath = Application.persistentDataPath;
-            return Path.Combine(strPath, a_strAssetName);
+            return Path.Combine(Application.persistentDataPath, a_strAssetName);
         }
 
         bool _IsPathInFolder(string a_strPath, string a_strFolder)
@@ -412,11 +409,11 @@ namespace cs
 
         AssetBundle _GetCurrentVersionBundle()
         {
-            string a_strCachePath = _GetCachePath(AssetVersionInfo.bundlePath);
-            AssetBundle bundle = AssetBundle.LoadFromFile(a_strCachePath);
+            string strCachePath = _GetCachePath(AssetVersionInfo.bundlePath);
+            AssetBundle bundle = AssetBundle.LoadFromFile(strCachePath);
             if (bundle == null)
             {
-                Logger.LogEx("common", "缓存的版本Bundle不存在 {0}", a_strCachePath);
+                Logger.LogEx("common", "缓存的版本Bundle不存在 {0}", strCachePath);
                 string strInstalledVersionBundlePath = Path.Combine(Application.streamingAssetsPath, AssetVersionInfo.bundlePath);
                 AssetBundle streamBundle = AssetBundle.LoadFromFile(strInstalledVersionBundlePath);
                 if (streamBundle == null)
@@ -425,7 +422,7 @@ namespace cs
                 }
                 return streamBundle;
             }
-            Logger.LogEx("common", "缓存的版本Bundle存在 {0}", a_strCachePath);
+            Logger.LogEx("common", "缓存的版本Bundle存在 {0}", strCachePath);
             return bundle;
         }
     }

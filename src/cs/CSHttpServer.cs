@@ -41,8 +41,7 @@ namespace cs
 
             // A null msg serializes to null, and _Send then base64-encodes it before sending.
             byte[] bytedata = CSPacket.Serialize(msg);//序列化
-            UnityWebRequest httpReq = _Send(bytedata, a_timeout);
-            return httpReq;
+            return _Send(bytedata, a_timeout);
         }
 
         /// <summary>
@@ -62,8 +61,7 @@ namespace cs
                 url = string.Format("http://{2}:{0}/{1}", a_port, msgName, a_addr);
             }
 
-            UnityWebRequest httpReq = _Send(msg, a_timeout);
-            return httpReq;
+            return _Send(msg, a_timeout);
         }
 
 
@@ -74,8 +72,7 @@ namespace cs
         {
             url = a_url;
 
-            UnityWebRequest httpReq = _Send(msg, a_timeout);
-            return httpReq;
+            return _Send(msg, a_timeout);
         }
 
         //主循环
@@ -291,8 +288,8 @@ namespace cs
         {
             // The payload goes out as base64 text labelled as JSON; the server must decode base64
             // to get the protobuf bytes back.
-            string jsonstring = Convert.ToBase64String(a_data);
-            UnityWebRequest req = new UnityWebRequest(url, UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(System.Text.Encoding.UTF8.GetBytes(jsonstring)));
+            string base64String = Convert.ToBase64String(a_data);
+            UnityWebRequest req = new UnityWebRequest(url, UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(System.Text.Encoding.UTF8.GetBytes(base64String)));
             req.uploadHandler.contentType = "application/json";
 
             // 0 means no timeout in UnityWebRequest, which is the default of every Post overload.

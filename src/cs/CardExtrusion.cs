@@ -393,8 +393,6 @@ namespace cs
             for ( int i = 0; i < m_listSlot.Count; i++ )
             {
 
-                CardDrag tempDrag = m_listSlot[i].dragComponent;
-
                 m_listSlot[i].dragComponent.SetCurSiblingToLast(i);
 
                 // Slots are reassigned by list order, so the remaining cards slide left into the
@@ -438,9 +436,9 @@ namespace cs
         /// </summary>
         float CalculateOffset( int a_offset )
         {
-            int idx = a_offset < 0 ? -1 : 1;
+            int sign = a_offset < 0 ? -1 : 1;
             float offset = MoveOffset - 0.5f * a_offset * a_offset;
-            return idx * offset;
+            return sign * offset;
         }
 
         void StepTimer()

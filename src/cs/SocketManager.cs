@@ -634,14 +634,14 @@ namespace cs
             m_dictSocket = new Dictionary<int, Socket>();
 
             // 对象池
-            m_poolMsgHandlerNormal = new ObjectPool<MessageHandlerNormal>(null, new UnityAction<MessageHandlerNormal>((var) =>
+            m_poolMsgHandlerNormal = new ObjectPool<MessageHandlerNormal>(null, new UnityAction<MessageHandlerNormal>((handler) =>
             {
-                var.Clear();
+                handler.Clear();
             }), null);
 
-            m_poolMsgHandlerLua = new ObjectPool<MessageHandlerLua>(null, new UnityAction<MessageHandlerLua>((var) =>
+            m_poolMsgHandlerLua = new ObjectPool<MessageHandlerLua>(null, new UnityAction<MessageHandlerLua>((handler) =>
             {
-                var.Clear();
+                handler.Clear();
             }), null);
 
         }

@@ -269,6 +269,7 @@ namespace cs
         public void Tick(float a_fElapsed) {
 
             // All queued replies are drained in one frame; a reply with no listener is dropped.
+            lock (m_ackqueue)
             while (m_ackqueue.Count > 0)
             {
                 CSNetAck ack = m_ackqueue.Dequeue();
@@ -387,8 +388,12 @@ namespace cs
                 Logger.LogEx("net", "收到消息：{0}", req.cmd);
 
                 ack.data = reqdata;
-                // The queue is filled on the socket thread and read in Tick on the main thread.
-                m_ackqueue.Enqueue(ack);
+                // The queue is filled on the socket thread and read in Tick on the main thread, both
+                // under its lock.
+                lock (m_ackqueue)
+                {
+                    m_ackqueue.Enqueue(ack);
+                }
             }
         }
     }

@@ -63,13 +63,12 @@ namespace cs
 
             m_fCameraSizeRate = a_fSizeRate;
             m_fTargetCameraSizeRate = Mathf.Clamp(a_fSizeRate, 0f, 1f);
-            // Position and target are set before _SetupCameraScale so the new limits are applied
-            // to this position.
+            // Position, target and mode are set before _SetupCameraScale so the new limits are
+            // applied to this position.
             m_camera.transform.position = a_vec3Pos;
             m_vec3TargetPos = a_vec3Pos;
-            _SetupCameraScale(m_fCameraSizeRate);
-
             m_eMoveType = EMoveType.MoveAndScaleWithRange;
+            _SetupCameraScale(m_fCameraSizeRate);
         }
 
         /// <summary>

@@ -30,8 +30,10 @@ public class CameraTests
             Assert.True(arrived);
             Assert.Equal(new Vector3(10f, 0f, 0f), cameraObj.transform.position);
 
-            main.CommandMoveAndScaleWithRange(new Vector2(5f, 10f), 0f, new Rect(-1f, -1f, 2f, 2f), new Rect(-5f, -5f, 10f, 10f), Vector3.zero);
+            // Entered from the finished glide at x 10, outside the limits (x -5..5 at rate 0).
+            main.CommandMoveAndScaleWithRange(new Vector2(5f, 10f), 0f, new Rect(-1f, -1f, 2f, 2f), new Rect(-5f, -5f, 10f, 10f), cameraObj.transform.position);
             Assert.Equal(5f, cameraObj.GetComponent<Camera>().orthographicSize);
+            Assert.Equal(5f, cameraObj.transform.position.x);
             main.SetTargetScale(1f);
             main.SetTargetPos(new Vector3(100f, 0f, 0f));
             for (int i = 0; i < 60; i++) cameras.Tick(0.05f);

@@ -119,6 +119,8 @@ namespace cs
                 if (versionInfo == null)
                 {
                     Logger.Error("资源更新失败，版本信息文件错误 （v{0}.{1}）", m_nCurrentMainVersion, nextSubVersion);
+                    errorCode = 4;
+                    state = EAssetUpdateState.Error;
                     yield break;
                 }
                 // 更新文件信息
@@ -225,7 +227,14 @@ namespace cs
             // 获取总长度
             UnityWebRequest headRequest = UnityWebRequest.Head(a_strURL);
             yield return headRequest.SendWebRequest();
-            long totalLength = long.Parse(headRequest.GetResponseHeader("Content-Length"));
+            long totalLength;
+            if (headRequest.isNetworkError || headRequest.isHttpError || !long.TryParse(headRequest.GetResponseHeader("Content-Length"), out totalLength))
+            {
+                Logger.Error("下载文件{0}错误！URL：{1}", a_strFilePath, a_strURL);
+                errorCode = 6;
+                state = EAssetUpdateState.Error;
+                yield break;
+            }
             Logger.LogEx("common", "总长度：{0}", totalLength);
             // 先创建父文件夹
             string dirPath = Path.GetDirectoryName(a_strFilePath);

@@ -82,6 +82,20 @@ public class AssetUpdateTests
                 // One range request per file (5): a reply shows between frames, so the loop reads the request it sent.
                 Logger.Clear();
                 Assert.Equal(5, Regex.Matches(File.ReadAllText(Directory.GetFiles(pdp, "log_*.txt").Single()), "请求\\d").Count);
+
+                // 1.3's version bundle: missing on the server (the HEAD fails), then unreadable.
+                foreach (int code in new[] { 6, 4 })
+                {
+                    update.Initialize(1, 3, url);
+                    for (int i = 0; i < 1000 && update.state == EAssetUpdateState.UpdateAssetBundle; i++)
+                    {
+                        w.Frames(1);
+                        Thread.Sleep(2);
+                    }
+                    Assert.Equal(EAssetUpdateState.Error, update.state);
+                    Assert.Equal(code, update.errorCode);
+                    Write(Path.Combine(files, "1.3/version.bundle"), "not a bundle");
+                }
             }
             finally
             {

@@ -48,10 +48,11 @@ public class D2MainCityEntity : D2Entity
 
         //create asset
         AssetObj assetObj = Singleton<AssetManager>.Get().CreateObject(prefabPath, typeof(GameObject), false);
-        // If either asset is not loaded yet, the method returns with the graph not inited, so a
-        // later call can try again.
+        // If either asset is not loaded yet, both are released and the method returns with the
+        // graph not inited, so a later call can try again.
         if (assetObj.LoadState != EAssetLoadState.Done)
         {
+            Singleton<AssetManager>.Get().DestroyObject(assetObj);
             m_bGraphInited = false;
             return;
         }
@@ -59,6 +60,9 @@ public class D2MainCityEntity : D2Entity
         m_assetRoot = Singleton<AssetManager>.Get().CreateObject(rootPath, typeof(GameObject), false);
         if (m_assetRoot.LoadState != EAssetLoadState.Done)
         {
+            Singleton<AssetManager>.Get().DestroyObject(assetObj);
+            Singleton<AssetManager>.Get().DestroyObject(m_assetRoot);
+            m_assetRoot = null;
             m_bGraphInited = false;
             return;
         }

@@ -141,6 +141,10 @@ public class CityTests
         using (City c = new City())
         {
             D2MainScene scene = c.Scene();
+            // A root that does not load leaves no hero behind.
+            new D2MainCityEntity(scene, 2) { prefabPath = "Test/Hero.prefab", rootPath = "Test/Missing.prefab" }.InitGraph();
+            c.world.Frames(1, City.Dt);
+            Assert.Null(GameObject.Find("Hero(Clone)"));
             D2MainCityEntity npc = new D2MainCityEntity(scene, 1) { prefabPath = "Test/Hero.prefab", rootPath = "Test/Walker.prefab", skinName = "base" };
             npc.InitGraph();
             Assert.True(npc.IsGraphInited());

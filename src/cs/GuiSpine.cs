@@ -315,9 +315,12 @@ namespace cs
             }
             set
             {
-                // The z scale is kept at 1; a loaded Spine object is needed here.
+                // The z scale is kept at 1; with no loaded Spine object only the value is kept.
                 m_scale = value;
-                m_objSpine.transform.localScale = new Vector3( m_scale, m_scale, 1.0f );
+                if (m_objSpine != null)
+                {
+                    m_objSpine.transform.localScale = new Vector3( m_scale, m_scale, 1.0f );
+                }
             }
         }
     }

@@ -31,6 +31,7 @@ public class GuiSpineTests
         {
             WriteSkeleton(kit.world);
             GuiSpine spine = kit.Control<GuiSpine>(12);
+            spine.scale = 3f;
             spine.spinePath = "Test/UISpine.prefab";
             SkeletonGraphic graphic = spine.GetComponentInChildren<SkeletonGraphic>();
             Assert.Equal("base", graphic.Skeleton.Skin.Name);

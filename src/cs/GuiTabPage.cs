@@ -158,7 +158,10 @@ namespace cs
             List<int> arrSelectIdxs = ListPool<int>.Get();
             // Copied into a pooled list for Contains lookups. Duplicate indices collapse, because
             // _CreateElement only adds an index that is not yet selected.
-            arrSelectIdxs.AddRange(a_arrSelectIdxs);
+            if (a_arrSelectIdxs != null)
+            {
+                arrSelectIdxs.AddRange(a_arrSelectIdxs);
+            }
             // Recycling first empties the selection and the in-use list, so logical indices
             // restart at 0. Indices at or above the count are dropped: Setup(3, {1,5}) gives
             // elements 0..2 with selection {1}.

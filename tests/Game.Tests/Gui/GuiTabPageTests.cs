@@ -61,8 +61,9 @@ public class GuiTabPageTests
             for (int i = 0; i < 3; i++) Assert.Equal(i, tabs.GetElemenetByIndex(i).transform.GetSiblingIndex());
 
             kit.lua.DoString("seen = {}");
-            tabs.Setup(1, new[] { 0 });
+            tabs.Setup(1, null);
             ShowSeen(kit, 0);
+            Assert.Equal(-1, tabs.SelectIndex);
             int shown = 0;
             foreach (Transform t in root) if (t.gameObject.activeSelf) shown++;
             Assert.Equal(1, shown);

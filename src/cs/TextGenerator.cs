@@ -17,7 +17,7 @@ namespace cs
         private static LineInfo ms_tempLineInfo = new LineInfo();
         private static CharacterInfo ms_characterInfo = new CharacterInfo();
 
-        private List<RichTextInfo> m_richTextInfos = null;
+        private List<RichTextInfo> m_richTextInfos = new List<RichTextInfo>();
         private float m_fPreferredWidth = 0.0f;
         private float m_fPreferredHeight = 0.0f;
         private bool m_bTextDirty = false;
@@ -326,6 +326,11 @@ namespace cs
 
                     lineIndex++;
                 }
+            }
+            // A last line with no '\n' after it is compared here.
+            if (tfWidthPerLine > m_fPreferredWidth)
+            {
+                m_fPreferredWidth = tfWidthPerLine;
             }
 
             // The visible height, used for vertical anchoring, counts only lines up to tnLastLine.

@@ -60,10 +60,15 @@ public class TextTests
             Assert.Equal(12, mesh.vertexCount);
             Assert.Equal(new Vector3(0, -20, 0), mesh.vertices[9]);
             Assert.Equal(new Vector2(5, 30), new Vector2(gen.GetPreferredWidth(), gen.GetPreferredHeight()));
+            gen.GenerateTextMesh("a\nbcd", Box(100, 100), mesh);
+            Assert.Equal(15f, gen.GetPreferredWidth());
 
             // 20 tall: the second line uses up the space left, so only the first is drawn.
             gen.GenerateRichTextMesh(Box(100, 20), mesh, 0f);
             Assert.Equal(4, mesh.vertexCount);
+            // A generator whose text was never set draws nothing.
+            Generator("").GenerateRichTextMesh(Box(100, 20), mesh, 0f);
+            Assert.Equal(0, mesh.vertexCount);
         }
     }
 

@@ -17,10 +17,10 @@ namespace cs
         private static LineInfo ms_tempLineInfo = new LineInfo();
         private static CharacterInfo ms_characterInfo = new CharacterInfo();
 
-        private List<RichTextInfo> m_richTextInfos = new List<RichTextInfo>();
+        private List<RichTextInfo> m_richTextInfos = null;
         private float m_fPreferredWidth = 0.0f;
         private float m_fPreferredHeight = 0.0f;
-        private bool m_bTextDirty = false;
+        private bool m_bTextDirty = true;
         private string m_text = string.Empty;
 
         public TextData textData { get; set; }
@@ -70,8 +70,9 @@ namespace cs
         }
 
         /// <summary>
-        /// Parsing runs only when the text has changed since the last parse and rich text is on. If
-        /// richText is off, the text stays dirty, so it is parsed once rich text is enabled.
+        /// Parsing runs only when the text was never parsed or has changed since the last parse,
+        /// and rich text is on. If richText is off, the text stays dirty, so it is parsed once rich
+        /// text is enabled.
         /// </summary>
         public void TryParseText()
         {
